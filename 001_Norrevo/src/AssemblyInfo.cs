@@ -1,0 +1,2 @@
+using System.Runtime.InteropServices;
+[assembly: ComVisible(false)]

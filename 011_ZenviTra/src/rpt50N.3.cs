@@ -1,0 +1,663 @@
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Text;
+using GrapeCity.ActiveReports;
+using GrapeCity.ActiveReports.Document;
+using GrapeCity.ActiveReports.Document.Section;
+using GrapeCity.ActiveReports.Extensibility;
+using GrapeCity.ActiveReports.Extensibility.Rendering;
+using GrapeCity.ActiveReports.Extensibility.Rendering.Components;
+
+namespace ZenviTra
+{
+    public partial class rpt50N : GrapeCity.ActiveReports.SectionReport
+    {
+        /// <summary>
+        /// Suffix _0 sits rightmost at Left 6.9; each higher suffix steps about 0.79 left, sharing
+        /// row Top values.
+        /// </summary>
+        private void InitializeComponentPart4()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(rpt50N));
+			this.Fld_CU_SynthCholes_4.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-set: " +
+    "1";
+			this.Fld_CU_SynthCholes_4.Text = "CU_Weight";
+			this.Fld_CU_SynthCholes_4.Top = 7.776F;
+			this.Fld_CU_SynthCholes_4.Width = 0.787F;
+			this.Fld_CU_NeutFat_4.Height = 0.2958333F;
+			this.Fld_CU_NeutFat_4.Left = 3.74F;
+			this.Fld_CU_NeutFat_4.Name = "Fld_CU_NeutFat_4";
+			this.Fld_CU_NeutFat_4.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-set: " +
+    "1";
+			this.Fld_CU_NeutFat_4.Text = "CU_Weight";
+			this.Fld_CU_NeutFat_4.Top = 4.231945F;
+			this.Fld_CU_NeutFat_4.Width = 0.787F;
+			this.Fld_CU_HdlCholes_4.Height = 0.2951389F;
+			this.Fld_CU_HdlCholes_4.Left = 3.74F;
+			this.Fld_CU_HdlCholes_4.Name = "Fld_CU_HdlCholes_4";
+			this.Fld_CU_HdlCholes_4.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-set: " +
+    "1";
+			this.Fld_CU_HdlCholes_4.Text = "CU_Weight";
+			this.Fld_CU_HdlCholes_4.Top = 4.527778F;
+			this.Fld_CU_HdlCholes_4.Width = 0.787F;
+			this.Fld_CU_LdlCholes_4.Height = 0.2951389F;
+			this.Fld_CU_LdlCholes_4.Left = 3.74F;
+			this.Fld_CU_LdlCholes_4.Name = "Fld_CU_LdlCholes_4";
+			this.Fld_CU_LdlCholes_4.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-set: " +
+    "1";
+			this.Fld_CU_LdlCholes_4.Text = "CU_Weight";
+			this.Fld_CU_LdlCholes_4.Top = 7.481F;
+			this.Fld_CU_LdlCholes_4.Width = 0.787F;
+			this.Fld_CU_BldSugar_4.Height = 0.2958333F;
+			this.Fld_CU_BldSugar_4.Left = 3.74F;
+			this.Fld_CU_BldSugar_4.Name = "Fld_CU_BldSugar_4";
+			this.Fld_CU_BldSugar_4.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-set: " +
+    "1";
+			this.Fld_CU_BldSugar_4.Text = "CU_Weight";
+			this.Fld_CU_BldSugar_4.Top = 6.594F;
+			this.Fld_CU_BldSugar_4.Width = 0.787F;
+			this.Fld_CU_HbA1c_4.Height = 0.2951389F;
+			this.Fld_CU_HbA1c_4.Left = 3.74F;
+			this.Fld_CU_HbA1c_4.Name = "Fld_CU_HbA1c_4";
+			this.Fld_CU_HbA1c_4.OutputFormat = resources.GetString("Fld_CU_HbA1c_4.OutputFormat");
+			this.Fld_CU_HbA1c_4.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-set: " +
+    "1";
+			this.Fld_CU_HbA1c_4.Text = "CU_Weight";
+			this.Fld_CU_HbA1c_4.Top = 6.89F;
+			this.Fld_CU_HbA1c_4.Width = 0.787F;
+			this.Fld_CU_Belly_4.Height = 0.2951389F;
+			this.Fld_CU_Belly_4.Left = 3.74F;
+			this.Fld_CU_Belly_4.Name = "Fld_CU_Belly_4";
+			this.Fld_CU_Belly_4.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-set: " +
+    "1";
+			this.Fld_CU_Belly_4.Text = "CU_Weight";
+			this.Fld_CU_Belly_4.Top = 3.936805F;
+			this.Fld_CU_Belly_4.Width = 0.787F;
+			this.Fld_CU_Hemacrit_4.Height = 0.2951389F;
+			this.Fld_CU_Hemacrit_4.Left = 3.74F;
+			this.Fld_CU_Hemacrit_4.Name = "Fld_CU_Hemacrit_4";
+			this.Fld_CU_Hemacrit_4.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-set: " +
+    "1";
+			this.Fld_CU_Hemacrit_4.Text = "CU_Weight";
+			this.Fld_CU_Hemacrit_4.Top = 10.138F;
+			this.Fld_CU_Hemacrit_4.Width = 0.787F;
+			this.Fld_CU_BldPigment_4.Height = 0.2951389F;
+			this.Fld_CU_BldPigment_4.Left = 3.74F;
+			this.Fld_CU_BldPigment_4.Name = "Fld_CU_BldPigment_4";
+			this.Fld_CU_BldPigment_4.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-set: " +
+    "1";
+			this.Fld_CU_BldPigment_4.Text = "CU_Weight";
+			this.Fld_CU_BldPigment_4.Top = 10.433F;
+			this.Fld_CU_BldPigment_4.Width = 0.787F;
+			this.Fld_CU_UrinSugar_4.Height = 0.2951389F;
+			this.Fld_CU_UrinSugar_4.Left = 3.74F;
+			this.Fld_CU_UrinSugar_4.Name = "Fld_CU_UrinSugar_4";
+			this.Fld_CU_UrinSugar_4.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: center; vertical-align: middle; ddo-char-s" +
+    "et: 1";
+			this.Fld_CU_UrinSugar_4.Text = "CU_Weight";
+			this.Fld_CU_UrinSugar_4.Top = 7.185F;
+			this.Fld_CU_UrinSugar_4.Width = 0.787F;
+			this.Fld_CU_CardioJudge_4.CanGrow = false;
+			this.Fld_CU_CardioJudge_4.Height = 0.2958333F;
+			this.Fld_CU_CardioJudge_4.Left = 3.74F;
+			this.Fld_CU_CardioJudge_4.Name = "Fld_CU_CardioJudge_4";
+			this.Fld_CU_CardioJudge_4.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: center; vertical-align: middle; ddo-char-" +
+    "set: 1";
+			this.Fld_CU_CardioJudge_4.Text = "CU_Weight";
+			this.Fld_CU_CardioJudge_4.Top = 9.547F;
+			this.Fld_CU_CardioJudge_4.Width = 0.787F;
+			this.Fld_CU_EyeJudge_4.CanGrow = false;
+			this.Fld_CU_EyeJudge_4.Height = 0.2951389F;
+			this.Fld_CU_EyeJudge_4.Left = 3.74F;
+			this.Fld_CU_EyeJudge_4.Name = "Fld_CU_EyeJudge_4";
+			this.Fld_CU_EyeJudge_4.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: center; vertical-align: middle; ddo-char-se" +
+    "t: 1";
+			this.Fld_CU_EyeJudge_4.Text = "CU_Weight";
+			this.Fld_CU_EyeJudge_4.Top = 9.842F;
+			this.Fld_CU_EyeJudge_4.Width = 0.787F;
+			this.Fld_CU_Crenia_4.Height = 0.2951389F;
+			this.Fld_CU_Crenia_4.Left = 3.74F;
+			this.Fld_CU_Crenia_4.Name = "Fld_CU_Crenia_4";
+			this.Fld_CU_Crenia_4.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-set" +
+    ": 1";
+			this.Fld_CU_Crenia_4.Text = "CU_Weight";
+			this.Fld_CU_Crenia_4.Top = 8.071F;
+			this.Fld_CU_Crenia_4.Width = 0.787F;
+			this.Fld_CU_UrinProt_4.Height = 0.2951389F;
+			this.Fld_CU_UrinProt_4.Left = 3.74F;
+			this.Fld_CU_UrinProt_4.Name = "Fld_CU_UrinProt_4";
+			this.Fld_CU_UrinProt_4.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: center; vertical-align: middle; ddo-char-" +
+    "set: 1";
+			this.Fld_CU_UrinProt_4.Text = "CU_Weight";
+			this.Fld_CU_UrinProt_4.Top = 8.661F;
+			this.Fld_CU_UrinProt_4.Width = 0.787F;
+			this.Fld_CU_UrinAcid_0.Height = 0.2958333F;
+			this.Fld_CU_UrinAcid_0.Left = 6.9F;
+			this.Fld_CU_UrinAcid_0.Name = "Fld_CU_UrinAcid_0";
+			this.Fld_CU_UrinAcid_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-se" +
+    "t: 1";
+			this.Fld_CU_UrinAcid_0.Text = "CU_Weight";
+			this.Fld_CU_UrinAcid_0.Top = 6.299F;
+			this.Fld_CU_UrinAcid_0.Width = 0.79F;
+			this.Fld_CU_Weight_0.Height = 0.2951389F;
+			this.Fld_CU_Weight_0.Left = 6.9F;
+			this.Fld_CU_Weight_0.Name = "Fld_CU_Weight_0";
+			this.Fld_CU_Weight_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-se" +
+    "t: 1";
+			this.Fld_CU_Weight_0.Text = "CU_Weight";
+			this.Fld_CU_Weight_0.Top = 3.346528F;
+			this.Fld_CU_Weight_0.Width = 0.79F;
+			this.Fld_CU_Height_0.Height = 0.295F;
+			this.Fld_CU_Height_0.Left = 6.9F;
+			this.Fld_CU_Height_0.Name = "Fld_CU_Height_0";
+			this.Fld_CU_Height_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-se" +
+    "t: 1";
+			this.Fld_CU_Height_0.Text = "CU_Weight";
+			this.Fld_CU_Height_0.Top = 3.051F;
+			this.Fld_CU_Height_0.Width = 0.79F;
+			this.Fld_CU_Bmi_0.Height = 0.2951389F;
+			this.Fld_CU_Bmi_0.Left = 6.9F;
+			this.Fld_CU_Bmi_0.Name = "Fld_CU_Bmi_0";
+			this.Fld_CU_Bmi_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-set" +
+    ": 1";
+			this.Fld_CU_Bmi_0.Text = "CU_Weight";
+			this.Fld_CU_Bmi_0.Top = 3.641667F;
+			this.Fld_CU_Bmi_0.Width = 0.79F;
+			this.Fld_CU_BldPressH1_0.Height = 0.2951389F;
+			this.Fld_CU_BldPressH1_0.Left = 6.9F;
+			this.Fld_CU_BldPressH1_0.Name = "Fld_CU_BldPressH1_0";
+			this.Fld_CU_BldPressH1_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-s" +
+    "et: 1";
+			this.Fld_CU_BldPressH1_0.Text = "CU_Weight";
+			this.Fld_CU_BldPressH1_0.Top = 5.708F;
+			this.Fld_CU_BldPressH1_0.Width = 0.79F;
+			this.Fld_CU_BldPressL1_0.Height = 0.2951389F;
+			this.Fld_CU_BldPressL1_0.Left = 6.9F;
+			this.Fld_CU_BldPressL1_0.Name = "Fld_CU_BldPressL1_0";
+			this.Fld_CU_BldPressL1_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-s" +
+    "et: 1";
+			this.Fld_CU_BldPressL1_0.Text = "CU_Weight";
+			this.Fld_CU_BldPressL1_0.Top = 6.004138F;
+			this.Fld_CU_BldPressL1_0.Width = 0.79F;
+			this.Fld_CU_Got_0.Height = 0.2951389F;
+			this.Fld_CU_Got_0.Left = 6.9F;
+			this.Fld_CU_Got_0.Name = "Fld_CU_Got_0";
+			this.Fld_CU_Got_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-set" +
+    ": 1";
+			this.Fld_CU_Got_0.Text = "CU_Weight";
+			this.Fld_CU_Got_0.Top = 4.822917F;
+			this.Fld_CU_Got_0.Width = 0.79F;
+			this.Fld_CU_Gpt_0.Height = 0.2951389F;
+			this.Fld_CU_Gpt_0.Left = 6.9F;
+			this.Fld_CU_Gpt_0.Name = "Fld_CU_Gpt_0";
+			this.Fld_CU_Gpt_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-set" +
+    ": 1";
+			this.Fld_CU_Gpt_0.Text = "CU_Weight";
+			this.Fld_CU_Gpt_0.Top = 5.118055F;
+			this.Fld_CU_Gpt_0.Width = 0.79F;
+			this.Fld_CU_R_Gtp_0.Height = 0.2951389F;
+			this.Fld_CU_R_Gtp_0.Left = 6.9F;
+			this.Fld_CU_R_Gtp_0.Name = "Fld_CU_R_Gtp_0";
+			this.Fld_CU_R_Gtp_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-se" +
+    "t: 1";
+			this.Fld_CU_R_Gtp_0.Text = "CU_Weight";
+			this.Fld_CU_R_Gtp_0.Top = 5.413195F;
+			this.Fld_CU_R_Gtp_0.Width = 0.79F;
+			this.Fld_CU_NeutFat_0.Height = 0.2958333F;
+			this.Fld_CU_NeutFat_0.Left = 6.9F;
+			this.Fld_CU_NeutFat_0.Name = "Fld_CU_NeutFat_0";
+			this.Fld_CU_NeutFat_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-se" +
+    "t: 1";
+			this.Fld_CU_NeutFat_0.Text = "CU_Weight";
+			this.Fld_CU_NeutFat_0.Top = 4.231945F;
+			this.Fld_CU_NeutFat_0.Width = 0.79F;
+			this.Fld_CU_HdlCholes_0.Height = 0.2951389F;
+			this.Fld_CU_HdlCholes_0.Left = 6.9F;
+			this.Fld_CU_HdlCholes_0.Name = "Fld_CU_HdlCholes_0";
+			this.Fld_CU_HdlCholes_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-s" +
+    "et: 1";
+			this.Fld_CU_HdlCholes_0.Text = "CU_Weight";
+			this.Fld_CU_HdlCholes_0.Top = 4.527778F;
+			this.Fld_CU_HdlCholes_0.Width = 0.79F;
+			this.Fld_CU_LdlCholes_0.Height = 0.2951389F;
+			this.Fld_CU_LdlCholes_0.Left = 6.9F;
+			this.Fld_CU_LdlCholes_0.Name = "Fld_CU_LdlCholes_0";
+			this.Fld_CU_LdlCholes_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-s" +
+    "et: 1";
+			this.Fld_CU_LdlCholes_0.Text = "CU_Weight";
+			this.Fld_CU_LdlCholes_0.Top = 7.481F;
+			this.Fld_CU_LdlCholes_0.Width = 0.79F;
+			this.Fld_CU_BldSugar_0.Height = 0.2958333F;
+			this.Fld_CU_BldSugar_0.Left = 6.9F;
+			this.Fld_CU_BldSugar_0.Name = "Fld_CU_BldSugar_0";
+			this.Fld_CU_BldSugar_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-s" +
+    "et: 1";
+			this.Fld_CU_BldSugar_0.Text = "CU_Weight";
+			this.Fld_CU_BldSugar_0.Top = 6.594F;
+			this.Fld_CU_BldSugar_0.Width = 0.79F;
+			this.Fld_CU_HbA1c_0.Height = 0.2951389F;
+			this.Fld_CU_HbA1c_0.Left = 6.9F;
+			this.Fld_CU_HbA1c_0.Name = "Fld_CU_HbA1c_0";
+			this.Fld_CU_HbA1c_0.OutputFormat = resources.GetString("Fld_CU_HbA1c_0.OutputFormat");
+			this.Fld_CU_HbA1c_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-se" +
+    "t: 1";
+			this.Fld_CU_HbA1c_0.Text = "CU_Weight";
+			this.Fld_CU_HbA1c_0.Top = 6.89F;
+			this.Fld_CU_HbA1c_0.Width = 0.79F;
+			this.Fld_CU_Belly_0.Height = 0.2951389F;
+			this.Fld_CU_Belly_0.Left = 6.9F;
+			this.Fld_CU_Belly_0.Name = "Fld_CU_Belly_0";
+			this.Fld_CU_Belly_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-se" +
+    "t: 1";
+			this.Fld_CU_Belly_0.Text = "CU_Weight";
+			this.Fld_CU_Belly_0.Top = 3.936805F;
+			this.Fld_CU_Belly_0.Width = 0.79F;
+			this.Fld_CU_Hemacrit_0.Height = 0.2951389F;
+			this.Fld_CU_Hemacrit_0.Left = 6.9F;
+			this.Fld_CU_Hemacrit_0.Name = "Fld_CU_Hemacrit_0";
+			this.Fld_CU_Hemacrit_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-s" +
+    "et: 1";
+			this.Fld_CU_Hemacrit_0.Text = "CU_Weight";
+			this.Fld_CU_Hemacrit_0.Top = 10.138F;
+			this.Fld_CU_Hemacrit_0.Width = 0.79F;
+			this.Fld_CU_BldPigment_0.Height = 0.2951389F;
+			this.Fld_CU_BldPigment_0.Left = 6.9F;
+			this.Fld_CU_BldPigment_0.Name = "Fld_CU_BldPigment_0";
+			this.Fld_CU_BldPigment_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-s" +
+    "et: 1";
+			this.Fld_CU_BldPigment_0.Text = "CU_Weight";
+			this.Fld_CU_BldPigment_0.Top = 10.433F;
+			this.Fld_CU_BldPigment_0.Width = 0.79F;
+			this.Fld_CU_UrinSugar_0.Height = 0.2951389F;
+			this.Fld_CU_UrinSugar_0.Left = 6.9F;
+			this.Fld_CU_UrinSugar_0.Name = "Fld_CU_UrinSugar_0";
+			this.Fld_CU_UrinSugar_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: center; vertical-align: middle; ddo-char-s" +
+    "et: 1";
+			this.Fld_CU_UrinSugar_0.Text = "CU_Weight";
+			this.Fld_CU_UrinSugar_0.Top = 7.185F;
+			this.Fld_CU_UrinSugar_0.Width = 0.79F;
+			this.Fld_CU_CardioJudge_0.CanGrow = false;
+			this.Fld_CU_CardioJudge_0.Height = 0.2958333F;
+			this.Fld_CU_CardioJudge_0.Left = 6.9F;
+			this.Fld_CU_CardioJudge_0.Name = "Fld_CU_CardioJudge_0";
+			this.Fld_CU_CardioJudge_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: center; vertical-align: middle; ddo-char-" +
+    "set: 1";
+			this.Fld_CU_CardioJudge_0.Text = "CU_Weight";
+			this.Fld_CU_CardioJudge_0.Top = 9.547F;
+			this.Fld_CU_CardioJudge_0.Width = 0.79F;
+			this.Fld_CU_EyeJudge_0.CanGrow = false;
+			this.Fld_CU_EyeJudge_0.Height = 0.2951389F;
+			this.Fld_CU_EyeJudge_0.Left = 6.9F;
+			this.Fld_CU_EyeJudge_0.Name = "Fld_CU_EyeJudge_0";
+			this.Fld_CU_EyeJudge_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: center; vertical-align: middle; ddo-char-se" +
+    "t: 1";
+			this.Fld_CU_EyeJudge_0.Text = "CU_Weight";
+			this.Fld_CU_EyeJudge_0.Top = 9.842F;
+			this.Fld_CU_EyeJudge_0.Width = 0.79F;
+			this.Fld_CU_Crenia_0.Height = 0.2951389F;
+			this.Fld_CU_Crenia_0.Left = 6.9F;
+			this.Fld_CU_Crenia_0.Name = "Fld_CU_Crenia_0";
+			this.Fld_CU_Crenia_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-se" +
+    "t: 1";
+			this.Fld_CU_Crenia_0.Text = "CU_Weight";
+			this.Fld_CU_Crenia_0.Top = 8.071F;
+			this.Fld_CU_Crenia_0.Width = 0.79F;
+			this.Fld_CU_UrinProt_0.Height = 0.2951389F;
+			this.Fld_CU_UrinProt_0.Left = 6.9F;
+			this.Fld_CU_UrinProt_0.Name = "Fld_CU_UrinProt_0";
+			this.Fld_CU_UrinProt_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: center; vertical-align: middle; ddo-char-" +
+    "set: 1";
+			this.Fld_CU_UrinProt_0.Text = "CU_Weight";
+			this.Fld_CU_UrinProt_0.Top = 8.661F;
+			this.Fld_CU_UrinProt_0.Width = 0.79F;
+			this.Shape10.BackColor = System.Drawing.Color.FromArgb(192, 192, 255);
+			this.Shape10.Height = 0.39375F;
+			this.Shape10.Left = 0F;
+			this.Shape10.Name = "Shape10";
+			this.Shape10.RoundingRadius = new GrapeCity.ActiveReports.Controls.CornersRadius(9.999999F, null, null, null, null);
+			this.Shape10.Top = 0F;
+			this.Shape10.Visible = false;
+			this.Shape10.Width = 0.39375F;
+			this.Shape4.BackColor = System.Drawing.Color.FromArgb(192, 192, 255);
+			this.Shape4.Height = 0.39375F;
+			this.Shape4.Left = 7.480556F;
+			this.Shape4.Name = "Shape4";
+			this.Shape4.RoundingRadius = new GrapeCity.ActiveReports.Controls.CornersRadius(9.999999F, null, null, null, null);
+			this.Shape4.Top = 0F;
+			this.Shape4.Visible = false;
+			this.Shape4.Width = 0.39375F;
+			this.Field_CU_Kana.CanGrow = false;
+			this.Field_CU_Kana.Height = 0.313F;
+			this.Field_CU_Kana.Left = 0.689F;
+			this.Field_CU_Kana.MultiLine = false;
+			this.Field_CU_Kana.Name = "Field_CU_Kana";
+			this.Field_CU_Kana.Style = "font-family: ＭＳ Ｐ明朝; font-size: 9.75pt; vertical-align: bottom; ddo-char-set: 1";
+			this.Field_CU_Kana.Text = "CU_Name";
+			this.Field_CU_Kana.Top = 0.984F;
+			this.Field_CU_Kana.Width = 2.658F;
+			this.Label49.Height = 0.3125F;
+			this.Label49.HyperLink = "";
+			this.Label49.Left = 3.4375F;
+			this.Label49.Name = "Label49";
+			this.Label49.Style = "font-size: 11.25pt; vertical-align: middle; ddo-char-set: 1";
+			this.Label49.Text = "様";
+			this.Label49.Top = 1.31325F;
+			this.Label49.Width = 0.3125F;
+			this.Shape19.BackColor = System.Drawing.Color.FromArgb(192, 192, 255);
+			this.Shape19.Height = 0.39375F;
+			this.Shape19.Left = 7.480556F;
+			this.Shape19.Name = "Shape19";
+			this.Shape19.RoundingRadius = new GrapeCity.ActiveReports.Controls.CornersRadius(9.999999F, null, null, null, null);
+			this.Shape19.Top = 10.925F;
+			this.Shape19.Visible = false;
+			this.Shape19.Width = 0.39375F;
+			this.Shape20.BackColor = System.Drawing.Color.FromArgb(192, 192, 255);
+			this.Shape20.Height = 0.39375F;
+			this.Shape20.Left = 0F;
+			this.Shape20.Name = "Shape20";
+			this.Shape20.RoundingRadius = new GrapeCity.ActiveReports.Controls.CornersRadius(9.999999F, null, null, null, null);
+			this.Shape20.Top = 10.925F;
+			this.Shape20.Visible = false;
+			this.Shape20.Width = 0.39375F;
+			this.Field_CU_PersonalId.Height = 0.255F;
+			this.Field_CU_PersonalId.Left = 5.190972F;
+			this.Field_CU_PersonalId.MultiLine = false;
+			this.Field_CU_PersonalId.Name = "Field_CU_PersonalId";
+			this.Field_CU_PersonalId.Style = "font-family: ＭＳ Ｐ明朝; font-size: 12pt; vertical-align: middle; ddo-char-set: 128";
+			this.Field_CU_PersonalId.Text = "CU_PersonalId";
+			this.Field_CU_PersonalId.Top = 0.765F;
+			this.Field_CU_PersonalId.Width = 2.335F;
+			this.lblColor4.Height = 0.1972222F;
+			this.lblColor4.HyperLink = "";
+			this.lblColor4.Left = 6.495833F;
+			this.lblColor4.Name = "lblColor4";
+			this.lblColor4.Style = "background-color: rgb(0,255,204); font-family: MS UI Gothic; font-size: 11.5pt; t" +
+    "ext-align: center; vertical-align: middle";
+			this.lblColor4.Text = "4";
+			this.lblColor4.Top = 1.802778F;
+			this.lblColor4.Width = 0.1972222F;
+			this.lblColor5.Height = 0.1972222F;
+			this.lblColor5.HyperLink = "";
+			this.lblColor5.Left = 6.693056F;
+			this.lblColor5.Name = "lblColor5";
+			this.lblColor5.Style = "background-color: rgb(255,255,0); font-family: MS UI Gothic; font-size: 11.5pt; t" +
+    "ext-align: center; vertical-align: middle";
+			this.lblColor5.Text = "5";
+			this.lblColor5.Top = 1.802778F;
+			this.lblColor5.Width = 0.1965278F;
+			this.lblColor6.Height = 0.1972222F;
+			this.lblColor6.HyperLink = "";
+			this.lblColor6.Left = 6.889583F;
+			this.lblColor6.Name = "lblColor6";
+			this.lblColor6.Style = "background-color: rgb(255,204,0); font-family: MS UI Gothic; font-size: 11.5pt; t" +
+    "ext-align: center; vertical-align: middle";
+			this.lblColor6.Text = "6";
+			this.lblColor6.Top = 1.802778F;
+			this.lblColor6.Width = 0.1972222F;
+			this.lblColor7.Height = 0.1972222F;
+			this.lblColor7.HyperLink = "";
+			this.lblColor7.Left = 7.086805F;
+			this.lblColor7.Name = "lblColor7";
+			this.lblColor7.Style = "background-color: rgb(255,153,0); font-family: MS UI Gothic; font-size: 11.5pt; t" +
+    "ext-align: center; vertical-align: middle";
+			this.lblColor7.Text = "7";
+			this.lblColor7.Top = 1.802778F;
+			this.lblColor7.Width = 0.1965278F;
+			this.lblColor8.Height = 0.1972222F;
+			this.lblColor8.HyperLink = "";
+			this.lblColor8.Left = 7.283333F;
+			this.lblColor8.Name = "lblColor8";
+			this.lblColor8.Style = "background-color: rgb(255,102,0); color: rgb(255,255,255); font-family: MS UI Got" +
+    "hic; font-size: 11.5pt; text-align: center; vertical-align: middle";
+			this.lblColor8.Text = "8";
+			this.lblColor8.Top = 1.802778F;
+			this.lblColor8.Width = 0.1972222F;
+			this.lblColor9.Height = 0.1972222F;
+			this.lblColor9.HyperLink = "";
+			this.lblColor9.Left = 7.480556F;
+			this.lblColor9.Name = "lblColor9";
+			this.lblColor9.Style = "background-color: rgb(255,0,0); color: rgb(255,255,255); font-family: MS UI Gothi" +
+    "c; font-size: 11.5pt; text-align: center; vertical-align: middle";
+			this.lblColor9.Text = "9";
+			this.lblColor9.Top = 1.802778F;
+			this.lblColor9.Width = 0.1965278F;
+			this.Label24.Height = 0.375F;
+			this.Label24.HyperLink = "";
+			this.Label24.Left = 4.96875F;
+			this.Label24.Name = "Label24";
+			this.Label24.Style = "font-family: MS UI Gothic; text-align: left; vertical-align: middle";
+			this.Label24.Text = "判定値を超えているデータには色が付いています";
+			this.Label24.Top = 1.65625F;
+			this.Label24.Width = 1.5F;
+			this.LabelFooter.Height = 0.16575F;
+			this.LabelFooter.HyperLink = "";
+			this.LabelFooter.Left = 0.1965278F;
+			this.LabelFooter.MultiLine = false;
+			this.LabelFooter.Name = "LabelFooter";
+			this.LabelFooter.Style = "vertical-align: bottom";
+			this.LabelFooter.Text = "";
+			this.LabelFooter.Top = 11.05486F;
+			this.LabelFooter.Width = 7.423F;
+			this.LabelTitle.Height = 0.4375F;
+			this.LabelTitle.HyperLink = "";
+			this.LabelTitle.Left = 0.1875F;
+			this.LabelTitle.Name = "LabelTitle";
+			this.LabelTitle.Style = "font-size: 18pt";
+			this.LabelTitle.Text = "特定健康診査受診結果通知表";
+			this.LabelTitle.Top = 1.75F;
+			this.LabelTitle.Width = 4.75F;
+			this.Fld_CU_CheckUpDate_1.Height = 0.2958333F;
+			this.Fld_CU_CheckUpDate_1.Left = 6.11F;
+			this.Fld_CU_CheckUpDate_1.Name = "Fld_CU_CheckUpDate_1";
+			this.Fld_CU_CheckUpDate_1.OutputFormat = resources.GetString("Fld_CU_CheckUpDate_1.OutputFormat");
+			this.Fld_CU_CheckUpDate_1.Style = "text-align: center; vertical-align: middle";
+			this.Fld_CU_CheckUpDate_1.Text = "CU_CheckUpDate";
+			this.Fld_CU_CheckUpDate_1.Top = 2.460417F;
+			this.Fld_CU_CheckUpDate_1.Width = 0.7875F;
+			this.Fld_CU_CheckUpDate_0.Height = 0.2958333F;
+			this.Fld_CU_CheckUpDate_0.Left = 6.9F;
+			this.Fld_CU_CheckUpDate_0.Name = "Fld_CU_CheckUpDate_0";
+			this.Fld_CU_CheckUpDate_0.OutputFormat = resources.GetString("Fld_CU_CheckUpDate_0.OutputFormat");
+			this.Fld_CU_CheckUpDate_0.Style = "text-align: center; vertical-align: middle";
+			this.Fld_CU_CheckUpDate_0.Text = "CU_CheckUpDate";
+			this.Fld_CU_CheckUpDate_0.Top = 2.460417F;
+			this.Fld_CU_CheckUpDate_0.Width = 0.79F;
+			this.Fld_CU_CheckUpDate_2.Height = 0.2958333F;
+			this.Fld_CU_CheckUpDate_2.Left = 5.315278F;
+			this.Fld_CU_CheckUpDate_2.Name = "Fld_CU_CheckUpDate_2";
+			this.Fld_CU_CheckUpDate_2.OutputFormat = resources.GetString("Fld_CU_CheckUpDate_2.OutputFormat");
+			this.Fld_CU_CheckUpDate_2.Style = "text-align: center; vertical-align: middle";
+			this.Fld_CU_CheckUpDate_2.Text = "CU_CheckUpDate";
+			this.Fld_CU_CheckUpDate_2.Top = 2.460417F;
+			this.Fld_CU_CheckUpDate_2.Width = 0.7868056F;
+			this.Fld_CU_CheckUpDate_3.Height = 0.2958333F;
+			this.Fld_CU_CheckUpDate_3.Left = 4.527778F;
+			this.Fld_CU_CheckUpDate_3.Name = "Fld_CU_CheckUpDate_3";
+			this.Fld_CU_CheckUpDate_3.OutputFormat = resources.GetString("Fld_CU_CheckUpDate_3.OutputFormat");
+			this.Fld_CU_CheckUpDate_3.Style = "text-align: center; vertical-align: middle";
+			this.Fld_CU_CheckUpDate_3.Text = "CU_CheckUpDate";
+			this.Fld_CU_CheckUpDate_3.Top = 2.460417F;
+			this.Fld_CU_CheckUpDate_3.Width = 0.7875F;
+			this.Fld_CU_CheckUpDate_4.Height = 0.2958333F;
+			this.Fld_CU_CheckUpDate_4.Left = 3.740278F;
+			this.Fld_CU_CheckUpDate_4.Name = "Fld_CU_CheckUpDate_4";
+			this.Fld_CU_CheckUpDate_4.OutputFormat = resources.GetString("Fld_CU_CheckUpDate_4.OutputFormat");
+			this.Fld_CU_CheckUpDate_4.Style = "text-align: center; vertical-align: middle";
+			this.Fld_CU_CheckUpDate_4.Text = "CU_CheckUpDate";
+			this.Fld_CU_CheckUpDate_4.Top = 2.460417F;
+			this.Fld_CU_CheckUpDate_4.Width = 0.7875F;
+			this.Fld_住所.CanGrow = false;
+			this.Fld_住所.Height = 0.4683332F;
+			this.Fld_住所.Left = 0.689F;
+			this.Fld_住所.Name = "Fld_住所";
+			this.Fld_住所.Style = "font-family: ＭＳ 明朝; font-size: 11.25pt";
+			this.Fld_住所.Text = "***";
+			this.Fld_住所.Top = 0.6090834F;
+			this.Fld_住所.Width = 3.296F;
+			this.Image危険度.Height = 0.1875F;
+			this.Image危険度.HyperLink = null;
+			this.Image危険度.ImageData = ((System.IO.Stream)(resources.GetObject("Image危険度.ImageData")));
+			this.Image危険度.Left = 6.385417F;
+			this.Image危険度.LineColor = System.Drawing.Color.Black;
+			this.Image危険度.LineWeight = 1F;
+			this.Image危険度.Name = "Image危険度";
+			this.Image危険度.PictureAlignment = GrapeCity.ActiveReports.SectionReportModel.PictureAlignment.Center;
+			this.Image危険度.SizeMode = GrapeCity.ActiveReports.SectionReportModel.SizeModes.Stretch;
+			this.Image危険度.Top = 1.614583F;
+			this.Image危険度.Width = 1.3125F;
+			this.ShapeHd5.BackColor = System.Drawing.Color.FromArgb(239, 239, 255);
+			this.ShapeHd5.Height = 1.483333F;
+			this.ShapeHd5.Left = 4.330555F;
+			this.ShapeHd5.LineStyle = GrapeCity.ActiveReports.SectionReportModel.LineStyle.Transparent;
+			this.ShapeHd5.Name = "ShapeHd5";
+			this.ShapeHd5.RoundingRadius = new GrapeCity.ActiveReports.Controls.CornersRadius(9.999999F, null, null, null, null);
+			this.ShapeHd5.Style = GrapeCity.ActiveReports.SectionReportModel.ShapeType.RoundRect;
+			this.ShapeHd5.Top = 0F;
+			this.ShapeHd5.Width = 0.39375F;
+			this.Label44.Height = 0.255F;
+			this.Label44.HyperLink = "";
+			this.Label44.Left = 4.330055F;
+			this.Label44.Name = "Label44";
+			this.Label44.Style = "background-color: #EFEFFF; font-size: 10pt; vertical-align: middle; ddo-char-set:" +
+    " 1";
+			this.Label44.Text = " 生年月日";
+			this.Label44.Top = 0F;
+			this.Label44.Width = 0.788F;
+			this.Label45.Height = 0.255F;
+			this.Label45.HyperLink = "";
+			this.Label45.Left = 4.330555F;
+			this.Label45.Name = "Label45";
+			this.Label45.Style = "background-color: #EFEFFF; vertical-align: middle";
+			this.Label45.Text = " 受診日";
+			this.Label45.Top = 0.51F;
+			this.Label45.Width = 0.788F;
+			this.Field_CU_BirthDate.CanGrow = false;
+			this.Field_CU_BirthDate.Height = 0.255F;
+			this.Field_CU_BirthDate.Left = 5.190971F;
+			this.Field_CU_BirthDate.MultiLine = false;
+			this.Field_CU_BirthDate.Name = "Field_CU_BirthDate";
+			this.Field_CU_BirthDate.OutputFormat = resources.GetString("Field_CU_BirthDate.OutputFormat");
+			this.Field_CU_BirthDate.Style = "font-family: ＭＳ Ｐ明朝; font-size: 12pt; vertical-align: middle; ddo-char-set: 128";
+			this.Field_CU_BirthDate.Text = null;
+			this.Field_CU_BirthDate.Top = 0F;
+			this.Field_CU_BirthDate.Width = 2.335F;
+			this.Fld_健診日.CanGrow = false;
+			this.Fld_健診日.Height = 0.255F;
+			this.Fld_健診日.Left = 5.190972F;
+			this.Fld_健診日.MultiLine = false;
+			this.Fld_健診日.Name = "Fld_健診日";
+			this.Fld_健診日.Style = "font-family: ＭＳ Ｐ明朝; font-size: 12pt; vertical-align: middle";
+			this.Fld_健診日.Text = null;
+			this.Fld_健診日.Top = 0.51F;
+			this.Fld_健診日.Width = 2.335F;
+			this.Line68.Height = 0F;
+			this.Line68.Left = 3.740278F;
+			this.Line68.LineWeight = 1F;
+			this.Line68.Name = "Line68";
+			this.Line68.Top = 3.051389F;
+			this.Line68.Width = 3.949722F;
+			this.Line68.X1 = 3.740278F;
+			this.Line68.X2 = 7.69F;
+			this.Line68.Y1 = 3.051389F;
+			this.Line68.Y2 = 3.051389F;
+			this.Line72.Height = 0F;
+			this.Line72.Left = 3.740278F;
+			this.Line72.LineWeight = 1F;
+			this.Line72.Name = "Line72";
+			this.Line72.Top = 2.460417F;
+			this.Line72.Width = 3.949722F;
+			this.Line72.X1 = 3.740278F;
+			this.Line72.X2 = 7.69F;
+			this.Line72.Y1 = 2.460417F;
+			this.Line72.Y2 = 2.460417F;
+			this.Fld_CU_SynthCholes_0.Height = 0.2951389F;
+			this.Fld_CU_SynthCholes_0.Left = 6.9F;
+			this.Fld_CU_SynthCholes_0.Name = "Fld_CU_SynthCholes_0";
+			this.Fld_CU_SynthCholes_0.Style = "font-family: MS\\0020UI\\0020Gothic; font-size: 12pt; text-align: right; vertical-align: middle; ddo-char-se" +
+    "t: 1";
+			this.Fld_CU_SynthCholes_0.Text = "CU_Weight";
+			this.Fld_CU_SynthCholes_0.Top = 7.776F;
+			this.Fld_CU_SynthCholes_0.Width = 0.79F;
+			this.Label70.Height = 0.255F;
+			this.Label70.HyperLink = "";
+			this.Label70.Left = 4.330055F;
+			this.Label70.Name = "Label70";
+			this.Label70.Style = "background-color: rgb(239,239,255); font-family: MS\\0020UI\\0020Gothic; font-size: 1" +
+    "0pt; vertical-align: middle; ddo-char-set: 1";
+			this.Label70.Text = " 年齢";
+			this.Label70.Top = 0.255F;
+			this.Label70.Width = 0.788F;
+			this.Fld_年齢.Height = 0.255F;
+			this.Fld_年齢.Left = 5.190971F;
+			this.Fld_年齢.Name = "Fld_年齢";
+			this.Fld_年齢.OutputFormat = resources.GetString("Fld_年齢.OutputFormat");
+			this.Fld_年齢.Style = "font-family: ＭＳ Ｐ明朝; font-size: 12pt; text-align: left; vertical-align: middle";
+			this.Fld_年齢.Text = "CU_Age";
+			this.Fld_年齢.Top = 0.255F;
+			this.Fld_年齢.Width = 0.788F;
+			this.Fld_性別.Height = 0.255F;
+			this.Fld_性別.Left = 7.177001F;
+			this.Fld_性別.Name = "Fld_性別";
+			this.Fld_性別.Style = "font-family: ＭＳ Ｐ明朝; font-size: 12pt; text-align: left; vertical-align: middle";
+			this.Fld_性別.Text = "CU_Sex";
+			this.Fld_性別.Top = 0.255F;
+			this.Fld_性別.Width = 0.5729704F;
+			this.Label73.Height = 2.625F;
+			this.Label73.HyperLink = "";
+			this.Label73.Left = 0.264F;
+			this.Label73.Name = "Label73";
+			this.Label73.Style = "font-family: MS UI Gothic; font-size: 10pt; text-align: center; vertical-align: middle";
+			this.Label73.Text = "血管への影響";
+			this.Label73.Top = 3.938F;
+			this.Label73.Width = 0.1875F;
+			this.Label74.Height = 0.8854167F;
+			this.Label74.HyperLink = "";
+			this.Label74.Left = 0.1965278F;
+			this.Label74.Name = "Label74";
+			this.Label74.Style = "font-family: MS UI Gothic; font-size: 10pt; text-align: center; vertical-align: m" +
+    "iddle";
+			this.Label74.Text = "身体の大きさ";
+			this.Label74.Top = 3.051389F;
+			this.Label74.Width = 0.4923611F;
+			this.Label75.Height = 0.5902778F;
+			this.Label75.HyperLink = "";
+			this.Label75.Left = 0.197F;
+			this.Label75.Name = "Label75";
+			this.Label75.Style = "font-family: MS UI Gothic; font-size: 10pt; text-align: center; vertical-align: m" +
+    "iddle";
+			this.Label75.Text = "その他の動脈硬化危険因子";
+			this.Label75.Top = 7.481F;
+			this.Label75.Width = 0.5909722F;
+			this.Label76.Height = 1.469F;
+			this.Label76.HyperLink = "";
+			this.Label76.Left = 0.5420001F;
+			this.Label76.Name = "Label76";
+			this.Label76.Style = "font-family: MS UI Gothic; font-size: 10pt; text-align: center; vertical-align: m" +
+    "iddle";
+			this.Label76.Text = "内臓脂肪の 蓄積";
+			this.Label76.Top = 4.24F;
+			this.Label76.Width = 0.1972222F;
+			this.Label77.Height = 0.8861111F;
+			this.Label77.HyperLink = "";
+			this.Label77.Left = 0.5416667F;
+			this.Label77.Name = "Label77";
+			this.Label77.Style = "font-family: MS UI Gothic; font-size: 10pt; text-align: center; vertical-align: m" +
+    "iddle";
+			this.Label77.Text = "内皮障害";
+			this.Label77.Top = 5.708333F;
+			this.Label77.Width = 0.1972222F;
+			this.Label78.Height = 0.6009443F;
+			this.Label78.HyperLink = "";
+			this.Label78.Left = 0.197F;
+			this.Label78.Name = "Label78";
+			this.Label78.Style = "font-family: MS UI Gothic; font-size: 9pt; text-align: center; vertical-align: mi" +
+    "ddle";
+			this.Label78.Text = "血管の\r\n易血栓化";
+			this.Label78.Top = 10.286F;
+			this.Label78.Width = 0.5860001F;
+			this.Label79.Height = 0.8861111F;
+
+        }
+    }
+}
