@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
-using Norrevo.Multimarker.mm50simple;
+using mm50simple;
 
 namespace Norrevo.Multimarker.mm50Colums
 {

@@ -1,4 +1,4 @@
-using Norrevo.Multimarker.mm50simple;
+using mm50simple;
 
 
 namespace Norrevo.Multimarker.mm50Colums

@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Norrevo.Multimarker.mm50COMMON;
-using Norrevo.Multimarker.mm50simple;
+using mm50simple;
 using static Norrevo.Multimarker.mm50Colums.ucカテゴリ選択;
 
 namespace Norrevo.Multimarker.mm50Colums

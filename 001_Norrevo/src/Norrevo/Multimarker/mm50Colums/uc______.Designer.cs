@@ -1,5 +1,4 @@
-using Norrevo.Multimarker.mm50simple;
-using Norrevo.Multimarker.mm50COMMON;
+using mm50simple;
 
 namespace Norrevo.Multimarker.mm50Colums
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Norrevo.Multimarker.mm50simple;
+using mm50simple;
 
 namespace Norrevo.Multimarker.mm50Colums
 {
