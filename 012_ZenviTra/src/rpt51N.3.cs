@@ -8,65 +8,6 @@ namespace ZenviTra
 {
     public partial class rpt51N : GrapeCity.ActiveReports.SectionReport
     {
-        private GrapeCity.ActiveReports.SectionReportModel.Label label139; 
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_狭窄率_右;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_狭窄率_左;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_空腹時血中ぺプチド;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_24時間尿中Cペプチド排泄量;
-        private GrapeCity.ActiveReports.SectionReportModel.Shape shp_メタボ_判定_あり; 
-        private GrapeCity.ActiveReports.SectionReportModel.Shape shp_メタボ_判定_なし; 
-        private GrapeCity.ActiveReports.SectionReportModel.Shape shp_メタボリック_あり; 
-        private GrapeCity.ActiveReports.SectionReportModel.Shape shp_メタボリック_なし; 
-        private GrapeCity.ActiveReports.SectionReportModel.Shape shp_血糖_空腹; 
-        private GrapeCity.ActiveReports.SectionReportModel.Shape shp_血糖_随時; 
-        private GrapeCity.ActiveReports.SectionReportModel.Shape shp_胃十二指腸の手術_有; 
-        private GrapeCity.ActiveReports.SectionReportModel.Shape shp_胃十二指腸の手術_無; 
-        private GrapeCity.ActiveReports.SectionReportModel.Shape shp_妊娠時の尿糖陽性_無; 
-        private GrapeCity.ActiveReports.SectionReportModel.Shape shp_妊娠時の尿糖陽性_有; 
-        private GrapeCity.ActiveReports.SectionReportModel.Shape shp_糖尿病の遺伝_無; 
-        private GrapeCity.ActiveReports.SectionReportModel.Shape shp_糖尿病の遺伝_有; 
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_AST;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_ALT;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_γGT;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_中性脂肪;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_LDLコレステロール;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_HDLコレステロール;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_収縮期血圧;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_拡張期血圧;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_血清尿酸;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_腹囲;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_BMI;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_HbA1c;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_血糖;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_20歳代の体重;
-        private GrapeCity.ActiveReports.SectionReportModel.Shape shp_HbA1c_治療なし; 
-        private GrapeCity.ActiveReports.SectionReportModel.Shape shp_HbA1c_治療中; 
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_過去体重;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_メタボ_判定_あり_判定結果;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_メタボ_判定_なし_判定結果;
-        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_中性脂肪_治;
-        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_LDLコレステロール_治;
-        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_HDLコレステロール_治;
-        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_肝機能_治;
-        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_血圧_治;
-        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_尿酸_治;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox textBox6;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox textBox8; 
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox textBox9; 
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox textBox10; 
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox textBox11; 
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox textBox12; 
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox textBox13; 
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox textBox14; 
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox textBox15; 
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox textBox21;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox textBox22;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox textBox24;
-        private GrapeCity.ActiveReports.SectionReportModel.TextBox textHbA1c種別;
-        private System.Data.SqlClient.SqlDataReader ds;
-        private string gID;
-        private int m_int年齢表示設定;
-        private readonly string p_strTable;
 
         /// <summary>
         /// Fills metabolic status, treatment marks and risk-coloured lab values from the current

@@ -4,8 +4,6 @@ using System.Text;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.Document.Section;
 using GrapeCity.ActiveReports.SectionReportModel;
-using mrItem = ZenviTra.labels.item;
-using ZenviTra.labels;
 
 namespace ZenviTra
 {

@@ -1,7 +1,7 @@
 namespace ZenviTra
 {
     using mm50simple;
-    using mm50simple.実行環境;
+    using static mm50simple.実行環境;
     using mm60report列名選択;
     using System;
     using System.Collections;
