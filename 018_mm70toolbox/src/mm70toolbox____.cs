@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using mm50filter;
 using static mm70toolbox項目条件.mm50項目条件;
 
 namespace mm70toolbox検索条件
@@ -203,7 +202,7 @@ namespace mm70toolbox検索条件
                 s.Add("([個人_性別] = 2 and " + 条件2.getSql() + ")");
             }
 
-            string ss = String.Join(" or ", s.ToArray());
+            string ss = "(" + String.Join(" or ", s.ToArray()) + ")";
             return ss;
         }
 

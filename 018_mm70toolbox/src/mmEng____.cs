@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using Norrevo.Multimarker;
-using Norrevo.Multimarker.mmSystem;
-using Norrevo.Multimarker.Eng;
 
 namespace mm70toolbox検索条件
 {
@@ -152,7 +150,8 @@ namespace mm70toolbox検索条件
         }
 
         /// <summary>
-        /// Walks references depth first and throws when a condition refers to one already visited.
+        /// Walks references depth first and throws when a condition refers to one on its own
+        /// reference path (itself or a condition that leads to it). Reaching one twice is not a loop.
         /// Example: if A refers to B and B refers to A, caller becomes {A:{B:""}, B:{A:"A -&gt;B
         /// -&gt;A"}}, and the error names A with that path.
         /// </summary>
@@ -177,7 +176,7 @@ namespace mm70toolbox検索条件
                 //ロックする
                 caller[myCaller.Title] = new Dictionary<string, string>();
                 //Keyに参照先を記録、参照される場合は参照該当先のValueを参照記録に切り替える。無限参照は必ずIndex不一致が起きる。
-                caller参照True.ForEach(x => caller[myCaller.Title][x.Title] = (caller.ContainsKey(x.Title) ? path + " ->" + x.Title : ""));
+                caller参照True.ForEach(x => caller[myCaller.Title][x.Title] = (path.Split(new[] { " ->" }, StringSplitOptions.None).Contains(x.Title) ? path + " ->" + x.Title : ""));
                 caller参照True.ForEach(x => doMyCaller(x, path + " ->" + x.Title));
             };
             doMyCaller(myCn, myCn.Title);

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using Norrevo.Multimarker.mmSystem;
 using Norrevo.Multimarker;
 
 namespace mm70toolbox検索条件

@@ -91,7 +91,7 @@ namespace mm70toolbox検索条件
             this.ucHelp1.Location = new System.Drawing.Point(200, 0);
             this.ucHelp1.Margin = new System.Windows.Forms.Padding(0);
             this.ucHelp1.mmHelpPath = ".";
-            this.ucHelp1.mmIconSize = mm50toolbox.ucHelp.mmSize_e.size32;
+            this.ucHelp1.mmIconSize = mm50toolbox.ucHelp.mmSize_e.Size32;
             this.ucHelp1.mmTitle = "検索_フィルタ";
             this.ucHelp1.Name = "ucHelp1";
             this.ucHelp1.Size = new System.Drawing.Size(32, 32);

@@ -1,4 +1,3 @@
-using mm50filter;
 using mm50simple;
 using System;
 using System.Collections.Generic;
@@ -333,14 +332,14 @@ order by [no], [title]
         {
             try
             {
-                var frm = new Form条件指定();
+                var frm = new Form条件設定();
                 frm.mmActive団体 = mmActive団体;
                 // The current condition goes in so the dialog can start from it; it is replaced
                 // only when the dialog returns OK.
-                frm.mm条件 = this.mm絞り込み条件;
+                frm.mm検索条件 = this.mm絞り込み条件;
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    var scn = frm.mm条件;
+                    var scn = frm.mm検索条件;
                     label条件.Text = scn.getタイトル();
                     this.mm絞り込み条件 = scn;
                 }

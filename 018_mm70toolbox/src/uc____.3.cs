@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using mm50filter;
-using mm50Plugins;
 using mm50simple;
 using mm50toolbox;
-using mmWinFormsUtils;
 
 namespace mm70toolbox検索条件
 {

@@ -90,8 +90,10 @@ namespace mm70toolbox検索条件
                 条件 = new mm50検索条件_項目(cond);
             }
 
+            var cn = 条件.条件 ?? (条件 as mm50検索条件_項目_男女別)?.条件2;
+
             //--------------------------------------------------
-            uc選択列名1.doShow(mmActive団体, 条件.条件.ColumnName);
+            uc選択列名1.doShow(mmActive団体, cn.ColumnName);
 
             //--------------------------------------------------
             if (scn is mm50検索条件_項目_採血時間付き)
@@ -100,14 +102,14 @@ namespace mm70toolbox検索条件
                 combo採決時間.SelectedValue = ((mm50検索条件_項目_採血時間付き)scn).採血時間;
             }
 
-            switch (条件.条件.Op)
+            switch (cn.Op)
             {
                 // Only the two blank tests go to the blank combo; every other Op is shown as a
                 // value condition.
                 case mm50項目条件.mmOp_e.Is空:
                 case mm50項目条件.mmOp_e.Isnot空:
                     radioButton1.Checked = true;
-                    combo有無.SelectedValue = 条件.条件.Op;
+                    combo有無.SelectedValue = cn.Op;
                     break;
                 default:
                     ra値.Checked = true;
