@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using mm50simple;
-using mm50simple.実行環境;
+using static mm50simple.実行環境;
 
 namespace mm50Tables {
     /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using mm50simple;
-using mm50simple.拡張;
+using static mm50simple.拡張;
 
 using System.Linq;
 

@@ -170,7 +170,7 @@ namespace mm70Plg判定
             this.ucHelp1.Location = new System.Drawing.Point(416, 0);
             this.ucHelp1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.ucHelp1.mmHelpPath = ".";
-            this.ucHelp1.mmIconSize = mm50toolbox.ucHelp.mmSize_e.m48;
+            this.ucHelp1.mmIconSize = mm50toolbox.ucHelp.mmSize_e.mm48;
             this.ucHelp1.mmTitle = "判定管理７";
             this.ucHelp1.Name = "ucHelp1";
             this.ucHelp1.Size = new System.Drawing.Size(48, 48);

@@ -73,9 +73,9 @@ namespace mm70Plg判定
             var dic腎機能計算年齢 = new Dictionary<string, int>()
             {
                 { "年度末年齢", (int)mm腎機能_計算方法_e.mm年度末年齢 },
-                { "健診日年齢", (int)mm腎機能_計算方法_e.mm健診日現在 },
-                { "年度末年齢（上書き）", (int)mm腎機能_計算方法_e.mm年度末年齢_優先上書き },
-                { "健診日年齢（上書き）", (int)mm腎機能_計算方法_e.mm健診日現在_優先上書き },
+                { "健診日年齢", (int)mm腎機能_計算方法_e.mm健診日年齢 },
+                { "年度末年齢（上書き）", (int)mm腎機能_計算方法_e.mm年度末年齢_上書き },
+                { "健診日年齢（上書き）", (int)mm腎機能_計算方法_e.mm健診日年齢_上書き },
             };
             // Stays disabled until the eGFR checkbox enables it through ck自動計算eGFR_CheckedChanged.
             combo計算年齢.Enabled = false;

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using mm50simple;               // Debug
 
-using mmWinFormsUtils;          // mm70Message
 using static mm70Plg判定.mm判定設定;
 
 namespace mm70Plg判定

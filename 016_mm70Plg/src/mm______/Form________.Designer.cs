@@ -115,7 +115,7 @@ namespace mm70Plg判定.mm色付けルール
             this.ucHelp1.Location = new System.Drawing.Point(576, 0);
             this.ucHelp1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.ucHelp1.mmHelpPath = ".";
-            this.ucHelp1.mmIconSize = mm50toolbox.ucHelp.mmSize_e.Large;
+            this.ucHelp1.mmIconSize = mm50toolbox.ucHelp.mmSize_e.mm48;
             this.ucHelp1.mmTitle = "判定_設定_色付けルール管理";
             this.ucHelp1.Name = "ucHelp1";
             this.ucHelp1.Size = new System.Drawing.Size(48, 48);

@@ -1,4 +1,3 @@
-using mm50extract;
 using mm50simple;
 using System.Collections.Generic;
 using System.Globalization;
@@ -346,6 +345,69 @@ end";
 
         private static mm70色付け条件 Rsk_GE_4(object v) => new mm70色付け条件(">=", v, 4);
         private static mm70色付け条件 Risk(string op, object v, int rk) => new mm70色付け条件(op, v, rk);
+
+        /// <summary>
+        /// One item per title that the result view reads. The Risk 4 thresholds are the ones the
+        /// judgement SQL of this plug-in uses for the same items (the 階層化 判定値 level 1, the
+        /// メタボ waist and the 脳心血管 organ-damage limits), and 尿酸 is 007's "&gt; 7". A limit
+        /// written there as "&gt;" or "&lt;=" is given in the rule's two operators at the value's
+        /// 0.1 step. Items for which the code shows no threshold have no condition.
+        /// </summary>
+        static mmEng色付けルール()
+        {
+            mm色付けルール_標準 = new mm70色付けルール
+            {
+                Name = "標準ルール",
+                種別 = mm種別_e.標準,
+                項目一覧 = new List<mm70色付け項目>
+                {
+                    new mm70色付け項目("収縮期血圧", Rsk_GE_4(130)),
+                    new mm70色付け項目("拡張期血圧", Rsk_GE_4(85)),
+                    new mm70色付け項目("中性脂肪", Rsk_GE_4(150)),
+                    new mm70色付け項目("ＨＤＬコレステロール", Risk("<", 40, 4)),
+                    new mm70色付け項目("ＬＤＬコレステロール", Rsk_GE_4(120)),
+                    new mm70色付け項目("ｎｏｎ－ＨＤＬコレステロール", Rsk_GE_4(150)),
+                    new mm70色付け項目("総コレステロール"),
+                    new mm70色付け項目("血糖_空腹時", Rsk_GE_4(100)),
+                    new mm70色付け項目("血糖_随時", Rsk_GE_4(100)),
+                    new mm70色付け項目("ＨｂＡ１ｃ", Rsk_GE_4(5.6M)),
+                    new mm70色付け項目("糖負荷ＨｂＡ１ｃ"),
+                    new mm70色付け項目("ＡＳＴ", Rsk_GE_4(31)),
+                    new mm70色付け項目("ＡＬＴ", Rsk_GE_4(31)),
+                    new mm70色付け項目("γ－ＧＴ", Rsk_GE_4(51)),
+                    new mm70色付け項目("腹囲_男性", Rsk_GE_4(85)),
+                    new mm70色付け項目("腹囲_女性", Rsk_GE_4(90)),
+                    new mm70色付け項目("ＢＭＩ", Rsk_GE_4(25)),
+                    new mm70色付け項目("尿酸", Rsk_GE_4(7.1M)),
+                    new mm70色付け項目("クレアチニン_男性"),
+                    new mm70色付け項目("クレアチニン_女性"),
+                    new mm70色付け項目("尿蛋白", Rsk_GE_4(2)),
+                    new mm70色付け項目("尿潜血", Rsk_GE_4(3)),
+                    new mm70色付け項目("微量アルブミン尿", Rsk_GE_4(30)),
+                    new mm70色付け項目("眼底ＫＷ分類", Rsk_GE_4(3)),
+                    new mm70色付け項目("眼底Ｈ", Rsk_GE_4(3)),
+                    new mm70色付け項目("眼底Ｓ"),
+                    new mm70色付け項目("尿糖"),
+                    new mm70色付け項目("体脂肪率_男性"),
+                    new mm70色付け項目("体脂肪率_女性"),
+                    new mm70色付け項目("ヘマトクリット_男性"),
+                    new mm70色付け項目("ヘマトクリット_女性"),
+                    new mm70色付け項目("血色素_男性", Risk("<", 13.1M, 4)),
+                    new mm70色付け項目("血色素_女性", Risk("<", 12.1M, 4)),
+                    new mm70色付け項目("赤血球_男性"),
+                    new mm70色付け項目("赤血球_女性"),
+                    new mm70色付け項目("総蛋白"),
+                    new mm70色付け項目("血清アルブミン"),
+                    new mm70色付け項目("ｅＧＦＲ", Risk("<", 60, 4)),
+                    new mm70色付け項目("階層化判定"),
+                    new mm70色付け項目("メタボリック判定"),
+                    new mm70色付け項目("血圧分類"),
+                    new mm70色付け項目("収縮期血圧分類"),
+                    new mm70色付け項目("脳心血管リスク層"),
+                    new mm70色付け項目("脳心血管リスク判定"),
+                }
+            };
+        }
 
         public mmEng色付けルール()
         {
