@@ -375,10 +375,12 @@ create index [IX_{table_name}_2] on [{table_name}] ([個人_被保険者証等�
                 var lstFromCols = mmUtils.getColumns(fromInfo.tableName);
                 // Only mappings whose source column exists in the source organization's table are
                 // copied, so an older source schema that lacks a column is skipped instead of
-                // failing the insert.
-                var lstCols = lstCopyReNameCols.Where(x => lstFromCols.Contains(x.fromColName)).ToList();
-                var strColsTo = string.Join(",", lstCols.Select(x => x.sqlToCol()).ToArray());
-                var strColsFrom = string.Join(",", lstCols.Select(x => x.sqlFromCol()).ToArray());
+                // failing the insert. A target column already copied under its own name (a current
+                // source has both ｅＧＦＲ and its alias 腎機能_ｅＧＦＲ) is not named a second time;
+                // each rename brings its own comma, so the lists stay valid when none is left.
+                var lstCols = lstCopyReNameCols.Where(x => lstFromCols.Contains(x.fromColName) && !strCols.Contains(x.sqlToCol().Trim('[', ']'))).ToList();
+                var strColsTo = string.Concat(lstCols.Select(x => "," + x.sqlToCol()).ToArray());
+                var strColsFrom = string.Concat(lstCols.Select(x => "," + x.sqlFromCol()).ToArray());
 
                 // The target table is emptied first, so every copy is a full replacement. The
                 // source key is written both as the identity value and into SYS_健診_dummy, which
@@ -391,8 +393,8 @@ SET IDENTITY_INSERT [{table_name}] ON;
 
 INSERT
 INTO [{table_name}]
-    ({cols}, {colsコピー先}, [健診_健診データ番号], [SYS_健診_dummy])
-select {cols}, {colsコピー元}, [健診_健診データ番号], [健診_健診データ番号] from [{from_table_name}] ;
+    ({cols}{colsコピー先}, [健診_健診データ番号], [SYS_健診_dummy])
+select {cols}{colsコピー元}, [健診_健診データ番号], [健診_健診データ番号] from [{from_table_name}] ;
 
 SET IDENTITY_INSERT [{table_name}] OFF;
 ";
@@ -510,7 +512,10 @@ where
 ";
                 string keyRenameCols = "";
                 string valRenameCols = "";
-                var strRenameCols = mmGetRenameColumns();
+                var strCols = mmGetCopyColumns(from団体);
+                // A target column that the source has under its own name is copied as it is, not
+                // a second time from its old name.
+                var strRenameCols = mmGetRenameColumns().Where(kv => !strCols.Contains(kv.Value)).ToDictionary(kv => kv.Key, kv => kv.Value);
                 // The leading comma is added only when there are renames, so the insert lists stay
                 // valid when none are present.
                 if (strRenameCols.Count > 0) {
@@ -518,7 +523,6 @@ where
                     keyRenameCols = "," + string.Join(",", strRenameCols.Values.Select(s => "[" + s + "]").ToArray());
                 }
 
-                var strCols = mmGetCopyColumns(from団体);
                 var listColsFrom = strCols.Select(s => diCastColumns.ContainsKey(s) ? diCastColumns[s] : "[" + s + "]");
                 var from = mmGetCopyFromTableInfo(from団体);
 

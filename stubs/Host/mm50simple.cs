@@ -1,5 +1,11 @@
 // Stand-in for the host library mm50simple: the organisation, the database access and the settings
 // that the parts call. The connection string and the folders come from settings (environment).
+// Inside a TransactionScope, zzzSqlConnection does not let SqlClient enlist: Mono's SqlClient fails at
+// commit when an enlisted connection was closed before the scope is disposed (its DetachTransaction
+// disposes the still-active transaction, so the scope ends in TransactionAbortedException although the
+// server committed), and the parts close theirs first. Instead each connection of one transaction logs
+// in with the same token (Application Name mmtx:<id>), the stand-in server runs all of them in one
+// transaction, and a volatile enlistment sends it COMMIT or ROLLBACK when the scope ends.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,6 +15,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Transactions;
 
 namespace mm50simple
 {
@@ -29,7 +36,53 @@ namespace mm50simple
     {
         public static SqlConnection zzzSqlConnection()
         {
-            return new SqlConnection(mm環境設定.接続文字列);
+            var tx = Transaction.Current;
+            if (tx == null) return new SqlConnection(mm環境設定.接続文字列);
+            var cs = new SqlConnectionStringBuilder(mm環境設定.接続文字列)
+            {
+                Enlist = false,
+                ApplicationName = "mmtx:" + tx.TransactionInformation.LocalIdentifier,
+            }.ToString();
+            lock (x参加中)
+                if (x参加中.Add(cs)) tx.EnlistVolatile(new xトランザクション(cs), EnlistmentOptions.None);
+            return new SqlConnection(cs);
+        }
+
+        static readonly HashSet<string> x参加中 = new HashSet<string>();
+
+        /// <summary>スコープの終わりに、サーバーのトランザクションをコミット (Prepare で) またはロールバックする</summary>
+        class xトランザクション : IEnlistmentNotification
+        {
+            readonly string cs;
+            bool xCommitted;
+            public xトランザクション(string cs) { this.cs = cs; }
+
+            void xSend(string sql)
+            {
+                lock (x参加中) x参加中.Remove(cs);
+                using (var cn = new SqlConnection(cs))
+                using (var cmd = new SqlCommand(sql, cn))
+                {
+                    cn.Open();
+                    cmd.ExecuteNonQuery();
+                }
+            }
+
+            public void Prepare(PreparingEnlistment e)
+            {
+                try { xSend("COMMIT TRANSACTION"); xCommitted = true; e.Prepared(); }
+                catch (Exception ex) { e.ForceRollback(ex); }
+            }
+
+            public void Commit(Enlistment e) { e.Done(); }
+
+            public void Rollback(Enlistment e)
+            {
+                if (!xCommitted) xSend("ROLLBACK TRANSACTION");
+                e.Done();
+            }
+
+            public void InDoubt(Enlistment e) { e.Done(); }
         }
 
         public static void doSqlExec(string sql)
@@ -234,7 +287,7 @@ namespace mm50simple
         public static string sql保健指導目標(mm団体Tables保健指導 t) => string.Format("mm40_d{0:000}_保健指導目標C", t.id);
         public static string sql保健指導一覧_v(mm団体Tables保健指導 t) => string.Format("mm40_d{0:000}_保健指導一覧_v", t.id);
         public static string sql保健指導分割実施(mm団体Tables保健指導 t) => string.Format("mm40_d{0:000}_保健指導初回分割C", t.id);
-        public static string sql保健指導機関_v(mm団体Tables保健指導 t) => "mm40_optHg_指導機関";
+        public static string sql保健指導機関_v(mm団体Tables保健指導 t) => string.Format("mm40_d{0:000}_保健指導_指導機関_保険者含む_v", t.id);
     }
 
     public static class HbA1c換算
