@@ -91,7 +91,7 @@ namespace ZenviTra
             }
         }
 
-        private static SqlDataReader ExecuteReader(string cmdText, params SqlParameter[] parameters)
+        public static SqlDataReader ExecuteReader(string cmdText, params SqlParameter[] parameters)
         {
             SqlConnection connection = mm50simple.mm40Database.zzzSqlConnection();
             SqlCommand command = new SqlCommand(cmdText, connection);
@@ -138,6 +138,17 @@ namespace ZenviTra
             commandReader.Close();
             commandReader.Dispose();
             return returnValue;
+        }
+
+        /// <summary>
+        /// 読み込んだ行の列の値を文字列で返す (DBNull は "", 日付は yyyy年MM月dd日)。列名は [ ] で囲まれていてもよい。
+        /// </summary>
+        public static object getReaderValue(SqlDataReader reader, string column)
+        {
+            object value = reader[column.TrimStart('[').TrimEnd(']')];
+            if (value == DBNull.Value) return "";
+            if (value is DateTime) return ((DateTime)value).ToString("yyyy年MM月dd日");
+            return value.ToString();
         }
 
 

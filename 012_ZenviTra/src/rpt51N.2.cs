@@ -891,10 +891,11 @@ namespace ZenviTra
             detdata = ds["血糖_負荷３０分"];
             gludata = ds["血糖_負荷前"];
             // Index = (30-min insulin − fasting insulin) / (30-min glucose − fasting glucose).
-            // Example: (40 − 10) / (150 − 100) = 0.6. The NULL tests sit before the glucose
-            // subtraction, so it runs only on present values. A zero glucose rise blanks the box
-            // instead of dividing by zero, and a zero insulin rise also blanks it.
+            // Example: (40 − 10) / (150 − 100) = 0.6. A NULL in any of the four values blanks the
+            // box; the NULL tests sit before the glucose subtraction. A zero glucose rise blanks the
+            // box instead of dividing by zero, and a zero insulin rise also blanks it.
             if (dIRI - dGLU == 0 || detdata == System.DBNull.Value || gludata == System.DBNull.Value
+                || ds["インスリン_負荷３０分"] == System.DBNull.Value || ds["インスリン_負荷前"] == System.DBNull.Value
                 || clsFunc.sqlDeci(detdata) - clsFunc.sqlDeci(gludata) == 0)
             {
                 dIRI = 0;

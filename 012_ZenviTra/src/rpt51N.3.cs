@@ -180,6 +180,7 @@ namespace ZenviTra
             判定値色設定(txt_HbA1c, str判定値);
             //血糖
             this.txt_血糖.Text = "";
+            判定値色設定(txt_血糖, "");
             this.shp_血糖_空腹.Visible = false;
             this.shp_血糖_随時.Visible = false;
             // Fasting glucose wins whenever it is non-empty. The random value is shown only when
@@ -198,8 +199,7 @@ namespace ZenviTra
                 str判定値 = clsFunc.sqlCstr(ds["危険因子_血糖判定"]);
                 判定値色設定(txt_血糖, str判定値);
             }
-            // Takes whatever colour txt_血糖 has at this point. It was set above only when a glucose
-            // value was shown.
+            // Takes txt_血糖's colour, which stays white when no glucose value is shown.
             this.textBox24.BackColor = txt_血糖.BackColor;
             textHbA1c種別.Text = mm40Database.sqlCString(ds["SYS_ＨｂＡ１ｃ_種別"]);    // B19-0318-001
         }
