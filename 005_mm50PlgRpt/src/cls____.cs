@@ -459,8 +459,8 @@ namespace mm50PlgRpt経年表
         }
 
         /// <summary>
-        /// Looks up pfield in the outer date table and uses that entry's text as the field name
-        /// inside the checkup.
+        /// Looks up the judgement column of pfield (cls危険因子判別.危険因子判定列名) and returns that
+        /// column's value in the checkup; judge危険因子 is set by 追加印字情報取得.
         /// </summary>
         public string getJudgeData(string pcheckup, string pfield)
         {
@@ -470,9 +470,9 @@ namespace mm50PlgRpt経年表
             if (mdic_判定値取得.Contains(pcheckup))
             {
                 Hashtable checkups = (Hashtable)mdic_判定値取得[pcheckup];
-                if (mdic_判定値取得.Contains(pfield))
+                if (judge危険因子 != null)
                 {
-                    value = mdic_判定値取得[pfield].ToString();
+                    value = judge危険因子.危険因子判定列名(pfield);
                     if (checkups.Contains(value)) result = checkups[value].ToString();
                 }
             }

@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Collections;
-using mm50Predefine;
 using mm50simple;
 using GrapeCity.ActiveReports;
-using mm50Colums;
 
 namespace mm50PlgRpt経年表
 {
