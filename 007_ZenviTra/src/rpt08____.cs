@@ -46,7 +46,7 @@ namespace ZenviTra
 
             経年データ格納部品初期化();
 
-            if (mm年齢印字形式 == mm50ReportBase.mmPlugin帳票Base.年齢印字形式_e.健診時年齢 )
+            if (mm年齢印字形式 == mm50ReportBase.mmPlugin帳票Base.年齢印字形式_e.健診日時点 )
             {
                 表示必要列 += ",[個人_健診日年齢]";
             }

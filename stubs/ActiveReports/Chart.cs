@@ -245,7 +245,7 @@ namespace GrapeCity.ActiveReports.Chart
     public enum Alignment { Center }
     public enum LightType { Directional }
     public enum BarType { Bars }
-    public enum ChartType { Bar }
+    public enum ChartType { Bar, Line }
     public enum UIOptions { ForceHitTesting }
     public enum MarkerStyle { Circle }
 }
