@@ -119,6 +119,7 @@ namespace GrapeCity.ActiveReports.SectionReportModel
     public class Picture : ARControl, ISupportInitialize
     {
         public Stream ImageData { get; set; }
+        public Image Image { get; set; }
         public string HyperLink { get; set; }
         public Color LineColor { get; set; }
         public float LineWeight { get; set; }

@@ -181,12 +181,12 @@ namespace ZenviTra
             mdic_判定値取得.Add("腹囲","腹囲判定");
             mdic_判定値取得.Add("中性脂肪","中性脂肪判定");
             mdic_判定値取得.Add("ＬＤＬコレステロール","ＬＤＬコレステロール判定");
-            mdic_判定値取得.Add("ＧＯＴ","ＧＯＴ判定");
-            mdic_判定値取得.Add("ＧＰＴ","ＧＰＴ判定");
-            mdic_判定値取得.Add("γ－ＧＴＰ","γ－ＧＴＰ判定");
+            mdic_判定値取得.Add("ＧＯＴ","ＡＳＴ判定");
+            mdic_判定値取得.Add("ＧＰＴ","ＡＬＴ判定");
+            mdic_判定値取得.Add("γ－ＧＴＰ","γ－ＧＴ判定");
             mdic_判定値取得.Add("尿酸","尿酸判定");
-            mdic_判定値取得.Add("最高血圧","最高血圧判定");
-            mdic_判定値取得.Add("最低血圧","最低血圧判定");
+            mdic_判定値取得.Add("最高血圧","収縮期血圧判定");
+            mdic_判定値取得.Add("最低血圧","拡張期血圧判定");
             mdic_判定値取得.Add("空腹時血糖値","血糖判定");
             mdic_判定値取得.Add("随時血糖値","血糖判定");
             mdic_判定値取得.Add("ＨｂＡ１ｃ","ＨｂＡ１ｃ判定");
@@ -414,7 +414,7 @@ namespace ZenviTra
                 Hashtable p_hash = (Hashtable)mdic_判定値取得[pcheckup];
                 if(mdic_判定値取得.Contains(pfield))
                 {//項目に対する識別子
-                    pfieldvalue =mdic_判定値取得[pfield].ToString();
+                    pfieldvalue ="危険因子_" + mdic_判定値取得[pfield].ToString();
                     if (p_hash.Contains(pfieldvalue))//識別子に対するもの
                         ret = p_hash[pfieldvalue].ToString();
                 }
