@@ -405,6 +405,20 @@ create table mm40_d{0:000}_保険者 (
 insert into  mm40_d{0:000}_保険者 ([保険者番号],[保険者名]) 
 select [団体_保険者番号] ,[団体名] from mm40_団体 where [団体番号] = {0}
 ;";
+            /// <summary>
+            /// The institution that submits the health-guidance report XML: 017 reads its name,
+            /// postal code, address, phone and submitting number (the columns of 保健指導機関 plus
+            /// 提出機関番号).
+            /// </summary>
+            const string sql_mm50_d000_保健指導_XML保健指導機関 = @"
+create table [mm50_d{0:000}_保健指導_XML保健指導機関] (
+ [名称] nvarchar(20),
+ [郵便番号] varchar(8),
+ [所在地] nvarchar(40),
+ [電話番号] varchar(15),
+ [提出機関番号] varchar(10)
+);
+";
             #endregion
             #region mm40_団体グローバルVIEW作成
             const string sql_mm40_d000_保健指導健診あり_v = @"
@@ -645,6 +659,7 @@ end
                     { tableName_保健指導初回分割, sql_mm40_d000_保健指導初回分割 },
                     { "mm40_d{0:000}_保険者", sql_mm40_d000_保険者 },
                     { "mm60_d{0:000}_保健指導更新日時", sql_mm60_d000_保健指導更新日時 },
+                    { "mm50_d{0:000}_保健指導_XML保健指導機関", sql_mm50_d000_保健指導_XML保健指導機関 },
                 };
                 Dictionary<string, string> sqlCreate共通 = new Dictionary<string, string>();
                 foreach (string name in sqlTables.Keys)

@@ -1940,8 +1940,8 @@ where [マイ_健診データ番号] = {kenshin_id}";
                 {
                     ret &= CheckRequired(infoDic, row, "3か月後の評価時の腹囲", "最終評価時の腹囲");
                     ret &= CheckRequired(infoDic, row, "3か月後の評価時の体重", "最終評価時の体重");
-                    ret &= CheckRequired(infoDic, row, "3か月後の評価時の生活習慣改善（栄養・食生活）", "最終評価時の生活習慣改善（栄養・食生活）");
-                    ret &= CheckRequired(infoDic, row, "3か月後の評価時の生活習慣改善（身体活動）", "最終評価時の生活習慣改善（身体活動）");
+                    ret &= CheckRequired(infoDic, row, "3か月後の評価時の保健指導による生活習慣の改善（栄養・食生活）", "最終評価時の生活習慣改善（栄養・食生活）");
+                    ret &= CheckRequired(infoDic, row, "3か月後の評価時の保健指導による生活習慣の改善（身体活動）", "最終評価時の生活習慣改善（身体活動）");
                 }
                 if (tmp支援L.Equals("1"))
                 {

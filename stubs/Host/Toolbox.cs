@@ -1,5 +1,6 @@
 // Stand-in for the host libraries mm50toolbox, Norrevo.Multimarker.Utils, mmWinFormsUtils, mm50Plugins,
-// mmStrings and mm50PlgHgSheets: plain controls and helpers with the members that the parts call.
+// mmStrings and mm50PlgHgSheets: plain controls and helpers with the members that the parts call
+// (mmEngAdoExcel writes its workbook through the MiniExcel package).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -147,7 +148,7 @@ namespace mm50PlgHgSheets
         public static string mmSqlTable指導機関_保険者含む_v(mm団体 dn) => x(dn, "保健指導_指導機関_保険者含む_v");
     }
 
-    /// <summary>Excel 出力 (シートごとの表)</summary>
+    /// <summary>Excel 出力 (シートごとの表): doShow でブックを 出力先フォルダ (設定) の Book{日時}.xlsx に保存する</summary>
     public class mmEngAdoExcel
     {
         internal readonly Dictionary<string, List<object[]>> sheets = new Dictionary<string, List<object[]>>();
@@ -156,15 +157,39 @@ namespace mm50PlgHgSheets
 
         public void doAddSheet(string sheet) { sheets[sheet] = new List<object[]>(); }
 
+        /// <summary>表をセル (例 "A6") の位置から書き込む (withHeader なら列名の行から)</summary>
         public void doCopyDataTable(string sheet, string cell, DataTable dt, bool withHeader)
         {
             var rows = sheets[sheet];
-            if (withHeader) rows.Add(dt.Columns.Cast<DataColumn>().Select(c => (object)c.ColumnName).ToArray());
-            foreach (DataRow r in dt.Rows) rows.Add(r.ItemArray);
+            int col = cell.TakeWhile(char.IsLetter).Aggregate(0, (n, c) => n * 26 + char.ToUpper(c) - 'A' + 1) - 1;
+            int row = int.Parse(new string(cell.SkipWhile(char.IsLetter).ToArray())) - 1;
+            var values = dt.Rows.Cast<DataRow>().Select(r => r.ItemArray).ToList();
+            if (withHeader) values.Insert(0, dt.Columns.Cast<DataColumn>().Select(c => (object)c.ColumnName).ToArray());
+            foreach (var v in values)
+            {
+                while (rows.Count <= row) rows.Add(new object[0]);
+                var r = rows[row];
+                if (r.Length < col + v.Length) Array.Resize(ref r, col + v.Length);
+                Array.Copy(v, 0, r, col, v.Length);
+                rows[row++] = r;
+            }
         }
 
         public void doAutoFit(string sheet) { }
 
-        public void doShow() { }
+        public void doShow()
+        {
+            var book = new Dictionary<string, object>();
+            foreach (var s in sheets)
+            {
+                var dt = new DataTable();
+                for (int i = 0, n = s.Value.Max(r => (int?)r.Length) ?? 0; i < n; i++) dt.Columns.Add("c" + i, typeof(object));
+                foreach (var r in s.Value) dt.Rows.Add(r);
+                book[s.Key] = dt;
+            }
+            Directory.CreateDirectory(mm環境設定.出力先フォルダ);
+            MiniExcelLibs.MiniExcel.SaveAs(Path.Combine(mm環境設定.出力先フォルダ, "Book" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".xlsx"), book, printHeader: false,
+                configuration: new MiniExcelLibs.OpenXml.OpenXmlConfiguration { AutoFilter = false, FreezeRowCount = 0 });
+        }
     }
 }
