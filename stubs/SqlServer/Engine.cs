@@ -481,12 +481,13 @@ namespace SqlServer
             var target = new List<string> { Names.Canon(((NamedTableReference)u.UpdateSpecification.Target).SchemaObject.BaseIdentifier.Value) };
             var set = cols.Select((c, i) => (c, i)).Where(x => x.c != null).ToList();
             var update = "UPDATE " + table + " SET " + string.Join(", ", set.Select(x => Names.Q(x.c) + " = @__v" + x.i)) + " WHERE rowid = @__rid";
-            foreach (var r in rows.Where(r => set.Count > 0))
-            {
-                var a = Args(("@__rid", r[0]));
-                foreach (var (c, i) in set) a.Declare("@__v" + i, null, ColumnType(target, c) is SqlType t ? Conv.Cast(r[i + 1], t.ToString()) : r[i + 1]);
-                Exec(update, a);
-            }
+            if (set.Count > 0)
+                foreach (var r in rows)
+                {
+                    var a = Args(("@__rid", r[0]));
+                    foreach (var (c, i) in set) a.Declare("@__v" + i, null, ColumnType(target, c) is SqlType t ? Conv.Cast(r[i + 1], t.ToString()) : r[i + 1]);
+                    Exec(update, a);
+                }
             return rows.Count;
         }
 
