@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 
 using mm50simple; // 共通クラス
-using mm50SimpleList; // 共通クラス
 using mm70Plg判定; // mms変データテーブルライブラリ
 
 using System.Windows.Forms;
