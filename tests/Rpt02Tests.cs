@@ -28,19 +28,7 @@ namespace Tests
         }
 
         static string[] Run(mmPlugin帳票Base plg, string 印刷対象 = "0", string 開始 = "1", string 終了 = "1", string 並び順 = "")
-        {
-            plg.検索対象 = "mm40_d030_帳票_v";
-            plg.検索条件 = "";
-            plg.検索結果並び順 = 並び順;
-            plg.印刷対象 = 印刷対象;
-            plg.出力開始行 = 開始;
-            plg.出力終了行 = 終了;
-            var rpt = plg.ReportObject;
-            rpt.Run();
-            var w = new StringWriter();
-            rpt.Document.WriteText(w);
-            return w.ToString().Split(new[] { "--- page " }, StringSplitOptions.RemoveEmptyEntries);
-        }
+            => Rpt07Tests.Run(plg, 30, 印刷対象, 開始, 終了, "", 並び順);
 
         [Fact]
         public void Report_prints_a_page_per_person_with_the_seeded_settings_and_values_formatted_by_clsFunc()

@@ -29,21 +29,6 @@ namespace Tests
             mm40Database.doSqlExec(cols + p2 + "'2024/9/13', 2024, 48, 22.0, 124, 205, 96, null, 2, 5.5, N'所見なし')");
         }
 
-        internal static string[] Run(mmPlugin帳票Base plg, int id, string 印刷対象, string 開始, string 終了, string 条件, string 並び順)
-        {
-            plg.検索対象 = string.Format("mm40_d{0:000}_帳票_v", id);
-            plg.検索条件 = 条件;
-            plg.検索結果並び順 = 並び順;
-            plg.印刷対象 = 印刷対象;
-            plg.出力開始行 = 開始;
-            plg.出力終了行 = 終了;
-            var rpt = plg.ReportObject;
-            rpt.Run();
-            var w = new StringWriter();
-            rpt.Document.WriteText(w);
-            return w.ToString().Split(new[] { "--- page " }, StringSplitOptions.RemoveEmptyEntries);
-        }
-
         static mmPlugin帳票Base Prepare()
         {
             Insert(50);
@@ -54,31 +39,26 @@ namespace Tests
             return plg;
         }
 
-        static void Has(string page, params string[] lines)
-        {
-            foreach (var s in lines) Assert.Contains(Environment.NewLine + s + Environment.NewLine, page);
-        }
-
         [Fact]
         public void Report_prints_each_persons_checkups_up_to_the_row_oldest_first_with_values_judgements_and_thresholds()
         {
-            var pages = Run(Prepare(), 50, "0", "1", "1", "where [年度] = 2024", "order by [個人番号]");
+            var pages = Rpt07Tests.Run(Prepare(), 50, "0", "1", "1", "where [年度] = 2024", "order by [個人番号]");
             Assert.Equal(2, pages.Length);
-            Has(pages[0], "Fld_氏名: 山田太郎", "Fld_健診日_0: 2022年06月01日", "Fld_健診日_2: 2024年06月03日", "Fld_健診日_3: ",
+            Rpt07Tests.Has(pages[0], "Fld_氏名: 山田太郎", "Fld_健診日_0: 2022年06月01日", "Fld_健診日_2: 2024年06月03日", "Fld_健診日_3: ",
                 "lbl_項目_3: ＢＭＩ", "lbl_基準値_3:  ～ 24.9", "Fld_値_3_0: 24.1", "Fld_値_3_2: 25.5",
                 // getJudgeData finds the judgement column of the item (危険因子_ＢＭＩ判定)
                 "Fld_判定_3_0: 1", "Fld_判定_3_2: 4", "lbl_項目_32: 総コレステロール", "Fld_値_32_1: 210", "Fld_値_35_1: ST低下");
-            Has(pages[1], "Fld_氏名: 佐藤花子", "Fld_健診日_0: 2021年09月10日", "Fld_値_16_1: 130", "Fld_値_17_1: 食直後");
+            Rpt07Tests.Has(pages[1], "Fld_氏名: 佐藤花子", "Fld_健診日_0: 2021年09月10日", "Fld_値_16_1: 130", "Fld_値_17_1: 食直後");
         }
 
         [Fact]
         public void 印刷対象_1_prints_the_start_row_and_2_the_rows_from_start_to_end()
         {
             var plg = Prepare();
-            var pages = Run(plg, 50, "1", "2", "2", "", "order by [実施年月日]");
+            var pages = Rpt07Tests.Run(plg, 50, "1", "2", "2", "", "order by [実施年月日]");
             Assert.Single(pages);
-            Has(pages[0], "Fld_氏名: 山田太郎", "Fld_健診日_0: 2022年06月01日", "Fld_健診日_1: ");
-            Assert.Equal(2, Run(plg, 50, "2", "2", "3", "", "order by [実施年月日]").Length);
+            Rpt07Tests.Has(pages[0], "Fld_氏名: 山田太郎", "Fld_健診日_0: 2022年06月01日", "Fld_健診日_1: ");
+            Assert.Equal(2, Rpt07Tests.Run(plg, 50, "2", "2", "3", "", "order by [実施年月日]").Length);
         }
 
         [Fact]
@@ -100,7 +80,7 @@ namespace Tests
             timer.Start();
             plg.doShowSetting();
             timer.Stop();
-            Has(Run(plg, 50, "1", "1", "1", "", "")[0], "lbl_表題: 経年の表題", "lbl_No: 〒", "lbl_項目_32: 総コレ");
+            Rpt07Tests.Has(Rpt07Tests.Run(plg, 50, "1", "1", "1", "", "")[0], "lbl_表題: 経年の表題", "lbl_No: 〒", "lbl_項目_32: 総コレ");
         }
     }
 }

@@ -18,33 +18,28 @@ namespace Tests
             return plg;
         }
 
-        static void Has(string page, params string[] lines)
-        {
-            foreach (var s in lines) Assert.Contains(Environment.NewLine + s + Environment.NewLine, page);
-        }
-
         [Fact]
         public void Report_prints_per_row_the_persons_checkups_up_to_it_newest_in_column_0()
         {
             var plg = Prepare();
             Assert.Equal("特定健康診査受診結果通知表", plg.帳票名称);
-            var pages = Rpt04Tests.Run(plg, 110, "0", "1", "1", "where [年度] = 2024", "order by [個人番号]");
+            var pages = Rpt07Tests.Run(plg, 110, "0", "1", "1", "where [年度] = 2024", "order by [個人番号]");
             Assert.Equal(2, pages.Length);
-            Has(pages[0], "Field_CU_Name: 山田太郎", "Fld_性別: 男", "Fld_健診日: 令和6年6月3日", "Fld_CU_CheckUpDate_0: 令和6年6月3日",
+            Rpt07Tests.Has(pages[0], "Field_CU_Name: 山田太郎", "Fld_性別: 男", "Fld_健診日: 令和6年6月3日", "Fld_CU_CheckUpDate_0: 令和6年6月3日",
                 "Fld_CU_CheckUpDate_2: 令和4年6月1日", "Fld_CU_CheckUpDate_3: ", "Fld_CU_Bmi_0: 25.5", "Fld_CU_Bmi_2: 24.1", "Fld_CU_Bmi_3: ",
                 "Fld_CU_Age_1: 63", "Fld_CU_SynthCholes_1: 210", "Fld_CU_Cardio_1: ST低下", "Fld_CU_HbA1c_0: 6.1");
             // no fasting glucose: the random one, with the blood-taking time
-            Has(pages[1], "Field_CU_Name: 佐藤花子", "Fld_CU_BldSugar_0: 96", "Fld_CU_BldSugar_1: 130", "lbl_採血時間_1: 食直後");
+            Rpt07Tests.Has(pages[1], "Field_CU_Name: 佐藤花子", "Fld_CU_BldSugar_0: 96", "Fld_CU_BldSugar_1: 130", "lbl_採血時間_1: 食直後");
         }
 
         [Fact]
         public void 印刷対象_1_prints_the_start_row_and_2_the_rows_from_start_to_end()
         {
             var plg = Prepare();
-            var pages = Rpt04Tests.Run(plg, 110, "1", "2", "2", "", "order by [実施年月日]");
+            var pages = Rpt07Tests.Run(plg, 110, "1", "2", "2", "", "order by [実施年月日]");
             Assert.Single(pages);
-            Has(pages[0], "Field_CU_Name: 山田太郎", "Fld_CU_CheckUpDate_0: 令和4年6月1日", "Fld_CU_CheckUpDate_1: ");
-            Assert.Equal(2, Rpt04Tests.Run(plg, 110, "2", "2", "3", "", "order by [実施年月日]").Length);
+            Rpt07Tests.Has(pages[0], "Field_CU_Name: 山田太郎", "Fld_CU_CheckUpDate_0: 令和4年6月1日", "Fld_CU_CheckUpDate_1: ");
+            Assert.Equal(2, Rpt07Tests.Run(plg, 110, "2", "2", "3", "", "order by [実施年月日]").Length);
         }
     }
 }

@@ -33,19 +33,7 @@ namespace Tests
         }
 
         static string[] Run(mmPlugin帳票Base plg, string 印刷対象 = "0", string 開始 = "1", string 終了 = "1")
-        {
-            plg.検索対象 = "mm40_d120_帳票_v";
-            plg.検索条件 = "";
-            plg.検索結果並び順 = "";
-            plg.印刷対象 = 印刷対象;
-            plg.出力開始行 = 開始;
-            plg.出力終了行 = 終了;
-            var rpt = plg.ReportObject;
-            rpt.Run();
-            var w = new StringWriter();
-            rpt.Document.WriteText(w);
-            return w.ToString().Split(new[] { "--- page " }, StringSplitOptions.RemoveEmptyEntries);
-        }
+            => Rpt07Tests.Run(plg, 120, 印刷対象, 開始, 終了, "", "");
 
         static Color BackColor(mmPlugin帳票Base plg, string name) =>
             ((GrapeCity.ActiveReports.SectionReportModel.TextBox)typeof(ZenviTra.rpt51N).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(plg.ReportObject)).BackColor;

@@ -51,22 +51,7 @@ namespace Tests
         }
 
         static string[] Run(mmPlugin帳票Base plg, string 検索条件, string 印刷対象 = "0", string 開始 = "1", string 終了 = "1")
-        {
-            plg.検索対象 = "mm40_d130_帳票_v";
-            plg.検索条件 = 検索条件;
-            plg.検索結果並び順 = "";
-            plg.印刷対象 = 印刷対象;
-            plg.出力開始行 = 開始;
-            plg.出力終了行 = 終了;
-            var rpt = plg.ReportObject;
-            rpt.Run();
-            var w = new StringWriter();
-            rpt.Document.WriteText(w);
-            return w.ToString().Split(new[] { "--- page " }, StringSplitOptions.RemoveEmptyEntries);
-        }
-
-        static void Has(string page, params string[] lines) =>
-            Assert.All(lines, s => Assert.Contains(Environment.NewLine + s + Environment.NewLine, page));
+            => Rpt07Tests.Run(plg, 130, 印刷対象, 開始, 終了, 検索条件, "");
 
         [Fact]
         public void Report_prints_each_persons_last_eight_checkups_up_to_the_row_oldest_first()
@@ -76,14 +61,14 @@ namespace Tests
             var pages = Run(plg, "where [年度] in (2019, 2021) or [個人番号] = 1302");
             Assert.Equal(4, pages.Length);
             // 2019: seven checkups, the JDS-era one first; HbA1c >= 5.6 and the treated glucose get the legend's mark
-            Has(pages[0], "txt_No: No.", "txt_個人番号: 1301", "txt_住所: 東京都千代田区1-1", "txt_氏名: 山田太郎（ヤマダタロウ）", "txt_性別: 男",
+            Rpt07Tests.Has(pages[0], "txt_No: No.", "txt_個人番号: 1301", "txt_住所: 東京都千代田区1-1", "txt_氏名: 山田太郎（ヤマダタロウ）", "txt_性別: 男",
                 "txt_年齢: 59", "txt_生年月日: 昭和35年5月10日", "lbl_実施日_1: H24.6.1", "lbl_検査機関_1: 甲医院", "txt_HbA1c_1: 6.7",
                 "txt_HbA1c_JDS_1: 6.3(J)", "lbl_HbA1c_1: ", "txt_空腹_1: 110", "lbl_空腹_1: ", "txt_随時_2: 150", "lbl_実施日_7: R01.6.1",
                 "txt_HbA1c_7: 6.5", "lbl_実施日_8: ", "cc: Series3=6.7,6,6.1,6.2,6.3,6.4,6.5,");
             // 2021: nine checkups up to the date, so the 2012 one drops out
-            Has(pages[1], "lbl_実施日_1: H26.6.1", "txt_HbA1c_JDS_1: ", "lbl_実施日_8: R03.6.1", "cc: Series3=6,6.1,6.2,6.3,6.4,6.5,6.6,6.7");
+            Rpt07Tests.Has(pages[1], "lbl_実施日_1: H26.6.1", "txt_HbA1c_JDS_1: ", "lbl_実施日_8: R03.6.1", "cc: Series3=6,6.1,6.2,6.3,6.4,6.5,6.6,6.7");
             // HbA1c under 5.6 has no mark; "*" marks the checkup with a glucose load
-            Has(pages[3], "txt_氏名: 佐藤花子（サトウハナコ）", "txt_性別: 女", "lbl_実施日_1: R04.7.1", "lbl_実施日_2: *R05.7.1", "txt_HbA1c_2: 5.5");
+            Rpt07Tests.Has(pages[3], "txt_氏名: 佐藤花子（サトウハナコ）", "txt_性別: 女", "lbl_実施日_1: R04.7.1", "lbl_実施日_2: *R05.7.1", "txt_HbA1c_2: 5.5");
             Assert.DoesNotContain("lbl_HbA1c_1:", pages[3]);
         }
 
@@ -93,11 +78,11 @@ namespace Tests
             var plg = Prepare();
             var pages = Run(plg, "where [個人番号] = 1302", "1", "2");
             Assert.Single(pages);
-            Has(pages[0], "lbl_実施日_2: *R05.7.1");
+            Rpt07Tests.Has(pages[0], "lbl_実施日_2: *R05.7.1");
             pages = Run(plg, "", "2", "9", "20");
             Assert.Equal(3, pages.Length);
-            Has(pages[0], "lbl_実施日_8: R03.6.1");
-            Has(pages[2], "txt_HbA1c_2: 5.5");
+            Rpt07Tests.Has(pages[0], "lbl_実施日_8: R03.6.1");
+            Rpt07Tests.Has(pages[2], "txt_HbA1c_2: 5.5");
         }
 
         [Fact]
@@ -126,7 +111,7 @@ namespace Tests
             // item 4 as the column chooser saves it; without 改行 the address is one line
             mm40Database.doSqlExec("update mm40_糖尿病検査値記録追加表示項目 set [データ種別] = 3, [データ項目] = N'実施年月日' where [団体番号] = 130 and [項目種別] = 4");
             var page = Run(plg, "where [個人番号] = 1302", "1", "1")[0];
-            Has(page, "txt_No: ℡", "txt_住所: 東京都千代田区1-1 2022年07月01日");
+            Rpt07Tests.Has(page, "txt_No: ℡", "txt_住所: 東京都千代田区1-1 2022年07月01日");
         }
     }
 }
