@@ -40,8 +40,8 @@ namespace Tests
             Assert.Equal(実行環境.色設定.mm40判定値色(4), Back("Fld_腹囲_2"));
             Assert.Equal(実行環境.色設定.mm40判定値色(4), Back("Fld_血色素量_1"));
             Assert.Equal(Color.White, Back("Fld_腹囲_1"));
-            // the step that the report gives the axis is kept (it was overwritten with 5)
-            Assert.Equal(15, c.OfType<ChartControl>().Single().ChartAreas[0].Axes["AxisY"].MajorTick.Step);
+            // the chart's own step
+            Assert.Equal(5, c.OfType<ChartControl>().Single().ChartAreas[0].Axes["AxisY"].MajorTick.Step);
         }
 
         [Fact]

@@ -14,7 +14,7 @@ namespace Tests
         static mmPlugin帳票Base Prepare()
         {
             Example.Program.doPrepare(80, "団体80");
-            mm40Database.doSqlExec("delete from mm40_d080_健診データ; update mm40_経年結果一覧設定HDR_腎 set [治療中表示設定] = 1, [表題] = N'健診経年結果一覧' where [団体番号] = 80");
+            mm40Database.doSqlExec("delete from mm70_d080_判定結果E; delete from mm40_d080_健診データ; update mm40_経年結果一覧設定HDR_腎 set [治療中表示設定] = 1, [表題] = N'健診経年結果一覧' where [団体番号] = 80");
             var rows = Enumerable.Range(2018, 6).Select(y => string.Format("('{0}/5/10', {0}, 1001, N'山田太郎', {1}, {2}, {3})", y, y - 1995, y - 1992, y == 2023 ? 1 : 2));
             mm40Database.doSqlExec("insert into mm40_d080_健診データ ([実施年月日], [年度], [個人番号], [個人_名前漢字], [ＢＭＩ], [ＡＳＴ], [服薬１_血圧]) values "
                 + string.Join(", ", rows) + ", ('2022/5/10', 2022, 1002, N'佐藤花子', 21, 20, 2), ('2023/5/10', 2023, 1002, N'佐藤花子', 22, 21, 2)");
@@ -26,12 +26,15 @@ namespace Tests
         {
             var plg = Prepare();
             Assert.Equal("健診経年結果一覧（腎）", plg.帳票名称);
+            // メタボ is read from メタボ_判定 (1 基準該当 … 4 判定不能), not from the guidance level 階層化_ステップ４ (3 情報提供)
+            mm40Database.doSqlExec("insert into mm70_d080_判定結果E ([判定結果_健診データ番号], [メタボ_判定], [階層化_ステップ４]) "
+                + "select [健診_健診データ番号], 1, 3 from mm40_d080_健診データ where [個人番号] = 1001 and [年度] = 2023");
             var pages = Rpt07Tests.Run(plg, 80, "0", "1", "1", "where [年度] = 2023", "");
             Assert.Equal(2, pages.Length);
             // getJudgeData finds the 危険因子_ judgement columns (ＧＯＴ is the ＡＳＴ column)
             Rpt07Tests.Has(pages[0], "lbl_表題: 健診経年結果一覧", "lbl_No: No.", "Fld_個人番号: 1001", "Fld_氏名: 山田太郎", "pic_治療中: ",
                 "Fld_健診日_0: 2019年05月10日", "Fld_健診日_4: 2023年05月10日", "lbl_項目_3: ＢＭＩ", "Fld_値_3_0: 24.0", "Fld_判定_3_0: 1",
-                "Fld_判定_3_4: 4", "lbl_項目_11: ＧＯＴ", "Fld_判定_11_0: 1", "Fld_判定_11_4: 4", "pic_服薬中_4: ", "lbl_項目_30: 心電図所見１");
+                "Fld_判定_3_4: 4", "lbl_項目_11: ＧＯＴ", "Fld_判定_11_0: 1", "Fld_判定_11_4: 4", "pic_服薬中_4: ", "lbl_項目_26: メタボリックシンドローム", "Fld_値_26_4: 基準該当", "lbl_項目_30: 心電図所見１");
             Assert.DoesNotContain("pic_服薬中_3", pages[0]);
             Rpt07Tests.Has(pages[1], "Fld_氏名: 佐藤花子", "Fld_健診日_1: 2023年05月10日", "Fld_健診日_2: ", "Fld_値_3_1: 22.0");
         }

@@ -25,7 +25,7 @@ namespace Tests
             mm40Database.doSqlExec(cols + "('2023/7/1', 1202, N'佐藤花子', N'サトウハナコ', 2, '1970/1/20', N'大阪府大阪市2-2', null, null, null, 5.4)");
             // the first person's 30-minute insulin is missing; the second one has all four values
             mm40Database.doSqlExec("insert into mm40_d120_糖負荷 ([糖負荷_健診データ番号], [血糖_負荷前], [血糖_負荷３０分], [インスリン_負荷前], [インスリン_負荷３０分]) "
-                + "select [健診_健診データ番号], 100, 150, 10, case when [個人番号] = 1202 then 40 end from mm40_d120_健診データ");
+                + "select [健診_健診データ番号], 105, 150, 8, case when [個人番号] = 1202 then 40 end from mm40_d120_健診データ");
             var plg = (mmPlugin帳票Base)Example.Program.doLoadPlugin(typeof(ZenviTra.mmPlugin帳票).Assembly.Location);
             plg.doInit();
             plg.団体ID = "120";
@@ -46,9 +46,9 @@ namespace Tests
             var pages = Run(plg);
             Assert.Equal(2, pages.Length);
             foreach (var s in new[] { "Field_CU_Name: 山田太郎", "Fld_住所: 東京都千代田区1-1", "Fld_性別: 男", "Fld_健診日: 令和5年6月1日", "txt_血糖: 120",
-                "txt_HbA1c: 6.2", "txt_インスリン初期分泌低下ＩＩ: " })
+                "txt_HbA1c: 6.2", "txt_インスリン抵抗性HOMAR: 2.07", "txt_インスリン初期分泌低下ＩＩ: " })
                 Assert.Contains(Environment.NewLine + s + Environment.NewLine, pages[0]);
-            Assert.Contains(Environment.NewLine + "txt_インスリン初期分泌低下ＩＩ: 0.6" + Environment.NewLine, pages[1]);
+            Assert.Contains(Environment.NewLine + "txt_インスリン初期分泌低下ＩＩ: 0.71" + Environment.NewLine, pages[1]);
             // the treated first person's glucose is coloured; the second one has no glucose, so the box is white again
             Run(plg, "1", "1");
             Assert.NotEqual(Color.White.ToArgb(), BackColor(plg, "txt_血糖").ToArgb());

@@ -46,12 +46,12 @@ namespace mm50PlgHgチェック
             label団体.Text = mmEng.mmActive団体.名称;
             label健診年度.Text = string.Format("{0}年度", mmEng.mm健診年度.Year);
 
-            // 保健指導レベル：「すべて」は Sql が "" で、条件なし
+            // 保健指導レベル：「すべて」は Sql が "" で、条件なし。ほかは mmEngCheck が Title を @保健指導レベル に渡す
             var lstレベル = new List<mm名前付き条件> { new mm名前付き条件 { Title = "すべて", Sql = "" } };
             foreach (DataRow r in mm40Database.doSqlQuery("select [id], [title] from mm40_optHg_m保健指導レベルD order by [id]").Rows)
                 lstレベル.Add(new mm名前付き条件 {
                     Title = mm40Database.sqlCString(r["title"]),
-                    Sql = string.Format("hov.[保健指導レベル] = (select [title] from mm40_optHg_m保健指導レベルD where [id] = {0})", mm40Database.sqlCInt(r["id"]))
+                    Sql = "hov.[保健指導レベル] = @保健指導レベル"
                 });
             combo保健指導レベル.DisplayMember = "Title";
             combo保健指導レベル.DataSource = lstレベル;

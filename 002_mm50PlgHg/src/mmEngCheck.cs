@@ -2,6 +2,7 @@ using mm50simple;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 
 namespace mm50PlgHgチェック
@@ -403,7 +404,7 @@ order by [SYS_保健指導ID], [SYS_ID]
             xSQL = xSQL.Replace("{yy}", mm健診年度.Year.ToString());
 
             // チェック結果の一覧を取得する
-            xDataTable = mm40Database.doSqlQuery(xSQL);
+            xDataTable = mm40Database.doSqlQuery(xSQL, new SqlParameter("@保健指導レベル", mm保健指導レベル == null ? "" : mm保健指導レベル.Title));
             // When nothing fails, the table is returned with no rows.
             return xDataTable;
         }

@@ -204,17 +204,19 @@ namespace mm50PlgRpt経年表
                 sqlView += ") AS X ";
                 if (print_type == 1)
                 {
-                    sqlView += " WHERE X.連番 = " + int.Parse(m_出力開始行) + "";
+                    sqlView += " WHERE X.連番 = @開始行";
                 }
                 else if (print_type == 2)
                 {
-                    sqlView += " WHERE X.連番 BETWEEN " + int.Parse(m_出力開始行) + " AND " + int.Parse(m_出力終了行) + "";
+                    sqlView += " WHERE X.連番 BETWEEN @開始行 AND @終了行";
                 }
                 else
                 {
                     sqlView += " WHERE X.連番 >= 1 ";
                 }
-                ds = SqlHelper.ExecuteReader(sqlView);
+                ds = SqlHelper.ExecuteReader(sqlView,
+                    new SqlParameter("@開始行", print_type == 1 || print_type == 2 ? int.Parse(m_出力開始行) : 0),
+                    new SqlParameter("@終了行", print_type == 2 ? int.Parse(m_出力終了行) : 0));
             }
             catch (Exception ex)
             {

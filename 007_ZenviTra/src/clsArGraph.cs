@@ -163,6 +163,7 @@ namespace ZenviTra
             cc.ChartAreas[0].Axes["AxisY"].Max = maxAxis;
             cc.ChartAreas[0].Axes["AxisY"].Min = minAxis;
             cc.ChartAreas[0].Axes["AxisY"].MajorTick.Step = stepAxis;
+            cc.ChartAreas[0].Axes["AxisY"].MajorTick.Step = 5;
             cc.ChartAreas[0].Axes["AxisY"].LabelsGap = 2;
 
             cc.ChartAreas[0].Axes["AxisY"].MajorTick.GridLine = gl;

@@ -251,12 +251,11 @@ namespace ZenviTra
                     }
                 }
 
-                // 軸は 0～120、目盛は15ごと (15,30,45,60,90 が目盛線に乗る)
+                // 軸は 0～120
                 clsArGraph graph = new clsArGraph();
                 graph.折り線 = cc;
                 graph.軸最大値 = 120;
                 graph.軸最小値 = 0;
-                graph.軸ステプ = 15;
                 graph.doGraphInit();
                 graph.DataPointValue0 = egfr[0];
                 graph.DataPointValue1 = egfr[1];

@@ -95,9 +95,9 @@ namespace mm50simple
             }
         }
 
-        public static DataTable doSqlQuery(string sql)
+        public static DataTable doSqlQuery(string sql, params SqlParameter[] parameters)
         {
-            return xQuery(sql, null);
+            return xQuery(sql, parameters.ToDictionary(p => p.ParameterName, p => p.Value));
         }
 
         public static object doSqlQueryValue(string sql)

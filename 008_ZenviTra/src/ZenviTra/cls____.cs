@@ -278,7 +278,7 @@ namespace ZenviTra
             stmsg.Append(危険因子判定必要列);
             //治療中使用フィールド追加
             stmsg.Append(", 生理中");
-            stmsg.Append(", 腎機能_ｅＧＦＲ,メタボ_判定結果,階層化_ステップ４,[採血時間(食後)] From ");
+            stmsg.Append(", 腎機能_ｅＧＦＲ,メタボ_判定結果,メタボ_判定,階層化_ステップ４,[採血時間(食後)] From ");
             stmsg.Append(検索対象());
 
             stmsg.Append(" Where " + 個人識別キー);
@@ -366,16 +366,16 @@ namespace ZenviTra
         private string get_メタボ(SqlDataReader pReader)
         {
             string ret = "";
-            if (clsFunc.sqlCstr(pReader["階層化_ステップ４"]) == "1")
+            if (clsFunc.sqlCstr(pReader["メタボ_判定"]) == "1")
                 ret = "基準該当";
             if (string.IsNullOrEmpty(ret))
-                if (clsFunc.sqlCstr(pReader["階層化_ステップ４"]) == "2")
+                if (clsFunc.sqlCstr(pReader["メタボ_判定"]) == "2")
                     ret = "予備群該当";
             if (string.IsNullOrEmpty(ret))
-                if (clsFunc.sqlCstr(pReader["階層化_ステップ４"]) == "3")
+                if (clsFunc.sqlCstr(pReader["メタボ_判定"]) == "3")
                     ret = "非該当";
             if (string.IsNullOrEmpty(ret))
-                if (clsFunc.sqlCstr(pReader["階層化_ステップ４"]) == "4")
+                if (clsFunc.sqlCstr(pReader["メタボ_判定"]) == "4")
                     ret = "判定不能";
 
             return ret;

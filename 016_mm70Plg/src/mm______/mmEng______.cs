@@ -15,6 +15,8 @@ namespace mm70Plg判定.mm色付けルール
         {
               ["血糖_空腹時"] = "血糖",
               ["血糖_随時"] = "血糖",
+              ["ｎｏｎ－ＨＤＬコレステロール"] = "LDLコレステロール",
+              ["総コレステロール"] = "LDLコレステロール",
               ["糖負荷ＨｂＡ１ｃ"] = "ＨｂＡ１ｃ",
               ["尿酸"] = "血清尿酸",
               ["クレアチニン"] = "血清クレアチニン",
@@ -262,7 +264,8 @@ end";
                     }
                 }
 
-                // Some titles grade a different column. For example, 尿酸 is graded on 血清尿酸.
+                // Some titles grade a different column. For example, 総コレステロール is graded on
+                // LDLコレステロール.
                 if (di色付け判定列名対応表.ContainsKey(c列名))
                 {
                     c列名 = di色付け判定列名対応表[c列名];
