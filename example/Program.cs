@@ -43,7 +43,8 @@ namespace Example
                     return 0;
                 }
                 var plg = doLoadPlugin(argv[0]);
-                var parent = new Form { Text = "example", ShowInTaskbar = false };
+                var parent = new Form { Text = "example", ShowInTaskbar = false, StartPosition = FormStartPosition.CenterScreen };
+                parent.Show();
                 var pa = new mmPluginParameter
                 {
                     団体 = opt.ContainsKey("団体") ? 団体一覧.get団体(int.Parse(opt["団体"])) : null,

@@ -129,6 +129,29 @@ namespace Tests
             f.Close();
         }
 
+        /// <summary>帳票 hands the selected checkup to the host's report module (the stand-in mm50Report.dll), which shows its row.</summary>
+        [Fact]
+        public void Report_button_shows_the_selected_checkups_row_through_the_hosts_report_module()
+        {
+            var f = Show(Load(), id2023);
+            string[] rows = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+                {
+                    rows = d.Controls.OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+                        .Select(r => r.Cells["個人_名前漢字"].Value + " " + r.Cells["健診_健診データ番号"].Value).ToArray();
+                    d.Close();
+                }
+            };
+            timer.Start();
+            Find<Button>(f, "bt帳票").PerformClick();
+            timer.Stop();
+            Assert.Equal(new[] { "詳細 太郎 " + id2023 }, rows);
+            f.Close();
+        }
+
         [Fact]
         public void After_exec_90_the_window_opens_modal()
         {
