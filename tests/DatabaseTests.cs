@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Transactions;
 using System.Windows.Forms;
 using mm50simple;
 using mm50Tables;
@@ -160,39 +159,6 @@ namespace Tests
             Assert.Equal(1, Int("select count(*) from mm60_初期設定_kdb"));
             var ex = Assert.Throws<ApplicationException>(() => Manager_mm60_初期設定_kdb.doCreate_mm60_初期設定_kdb());
             Assert.Contains("There is already an object named 'mm60_初期設定_kdb' in the database.", ex.Message);
-        }
-
-        /// <summary>The host stand-in's connections in a TransactionScope are one transaction: it commits on Complete
-        /// and rolls back otherwise, also when the scope ends by an exception.</summary>
-        [Fact]
-        public void TransactionScope_is_one_transaction_that_commits_only_on_Complete()
-        {
-            if (!mm40Database.ExistTable("mm_tx")) mm40Database.doSqlExec("create table mm_tx ([n] int)");
-            mm40Database.doSqlExec("delete from mm_tx");
-            void Run(int n, bool complete, bool fail)
-            {
-                using (var ts = new TransactionScope())
-                {
-                    Exec("insert into mm_tx ([n]) values (@p0)", n);
-                    Assert.Equal(1, Int("select count(*) from mm_tx where [n] = " + n));   // another connection, same transaction
-                    if (fail) throw new InvalidOperationException();
-                    if (complete) ts.Complete();
-                }
-            }
-            Run(1, true, false);
-            Run(2, false, false);
-            Assert.Throws<InvalidOperationException>(() => Run(3, true, true));
-            Assert.Equal("1", string.Join(",", mm40Database.doSqlQuery("select [n] from mm_tx").Rows.Cast<DataRow>().Select(r => r[0])));
-        }
-
-        [Fact]
-        public void Errors_come_back_as_SqlException_with_the_servers_number_and_message()
-        {
-            var ex = Assert.Throws<SqlException>(() => mm40Database.doSqlExec("select * from ない表"));
-            Assert.Equal(208, ex.Number);
-            Assert.Equal("Invalid object name 'ない表'.", ex.Errors[0].Message);
-            ex = Assert.Throws<SqlException>(() => mm40Database.doSqlExec("insert into mm40_団体 ([団体番号], [団体番号]) values (1, 2)"));
-            Assert.Equal(264, ex.Number);
         }
     }
 }

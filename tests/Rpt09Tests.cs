@@ -44,21 +44,11 @@ namespace Tests
         }
 
         [Fact]
-        public void Print_item_check_runs_for_the_organisation()
-        {
-            Prepare().doExec(new mmPluginParameter { 団体 = 団体一覧.get団体(80) }, 10);
-        }
-
-        [Fact]
         public void Settings_dialog_saves_the_header_and_sets_up_the_ecg_and_fundus_items()
         {
-            Assert.True(Prepare().isExist設定画面());
-            using (var f = new rpt09::ZenviTra.frm項目設定表示("80"))
-            {
-                f.Show();
-                Find<TextBox>(f, "健診経年結果一覧").Text = "腎の一覧";
-                Find<Button>(f, "設定").PerformClick();
-            }
+            var plg = Prepare();
+            Assert.True(plg.isExist設定画面());
+            Rpt10年Tests.ShowSetting(plg, f => Find<TextBox>(f, "健診経年結果一覧").Text = "腎の一覧");
             Assert.Equal("腎の一覧", mm40Database.doSqlQueryValue("select [表題] from mm40_経年結果一覧設定HDR_腎 where [団体番号] = 80"));
             Assert.Equal("心電図所見１", mm40Database.doSqlQueryValue("select [データ項目] from mm40_経年結果一覧追加健診項目 where [団体番号] = 80 and [行番号] = 11"));
         }

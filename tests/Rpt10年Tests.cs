@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using mm50ReportBase;
@@ -34,23 +35,42 @@ namespace Tests
             Rpt07Tests.Has(pages[1], "Fld_追加表示_1: 田中次郎", "Fld_値_1_1: 23.0", "Fld_健診日_2: ");
         }
 
+        /// <summary>exec 10 hands the host's print-item check the organisation and the report's key; organisation 101 has no tables.</summary>
         [Fact]
-        public void Print_item_check_runs_for_the_organisation()
+        public void Print_item_check_is_handed_the_organisation_and_the_reports_key()
         {
-            Prepare().doExec(new mmPluginParameter { 団体 = 団体一覧.get団体(100) }, 10);
+            var plg = Prepare();
+            mm40Database.doSqlExec("if not exists(select * from mm40_団体 where [団体番号] = 101) insert into mm40_団体 ([団体番号], [団体名]) values (101, N'団体101')");
+            var ex = Assert.Throws<ApplicationException>(() => plg.doExec(new mmPluginParameter { 団体 = 団体一覧.get団体(101) }, 10));
+            Assert.StartsWith("rpt04: mm40_d101_共通_v ", ex.Message);
         }
 
         [Fact]
         public void Settings_dialog_saves_the_extra_items()
         {
-            Assert.True(Prepare().isExist設定画面());
-            using (var f = new mm50PlgRpt10年経年表.frm項目設定表示("100"))
-            {
-                f.Show();
-                Rpt09Tests.Find<TextBox>(f, "ＢＭＩ").Text = "体格指数";
-                Rpt09Tests.Find<Button>(f, "設定").PerformClick();
-            }
+            var plg = Prepare();
+            Assert.True(plg.isExist設定画面());
+            ShowSetting(plg, f => Rpt09Tests.Find<TextBox>(f, "ＢＭＩ").Text = "体格指数");
             Assert.Equal("体格指数", mm40Database.doSqlQueryValue("select [タイトル] from mm40_経年結果一覧追加健診項目 where [団体番号] = 100 and [行番号] = 2"));
+        }
+
+        /// <summary>Opens the settings dialog through the plug-in's doShowSetting, as the host does (also used by Rpt09Tests);
+        /// fill sets its fields, then 設定 is clicked.</summary>
+        internal static void ShowSetting(mmPlugin帳票Base plg, Action<Form> fill)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "frm項目設定表示" && f.Tag == null).ToList())
+                {
+                    f.Tag = "clicked";
+                    fill(f);
+                    f.BeginInvoke((Action)(() => Rpt09Tests.Find<Button>(f, "設定").PerformClick()));
+                }
+            };
+            timer.Start();
+            plg.doShowSetting();
+            timer.Stop();
         }
     }
 }

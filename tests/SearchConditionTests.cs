@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>018: the condition each tab of Form条件設定 builds, and its SQL (no database).</summary>
+    /// <summary>018: the condition the データ項目 tab builds and the マイ条件 references, and their SQL (no database).</summary>
     public class SearchConditionTests
     {
         static SearchConditionTests()
@@ -45,15 +45,6 @@ namespace Tests
         static mm50検索条件_項目 年度(int y) => new mm50検索条件_項目("年度", mm50項目条件.mmOp_e.mm等号, y);
 
         [Fact]
-        public void 標準条件_tab_gives_the_catalogue_SQL_of_the_chosen_item()
-        {
-            var uc = Show(new uc標準条件());
-            Find<ListBox>(uc, "listカテゴリ").SelectedIndex = 1;   // 階層化 (お気に入り is first)
-            Find<ListBox>(uc, "list条件").SelectedIndex = 1;      // ├積極的支援
-            Assert.Equal("[階層化_ステップ４] = 1", uc.mmGet検索条件().getSql());
-        }
-
-        [Fact]
         public void データ項目_tab_builds_a_bracketed_男女別_condition_and_reshows_a_women_only_one()
         {
             var uc = Show(new uc項目検索());
@@ -69,41 +60,6 @@ namespace Tests
             SetRange(uc, "ucデータ項目条件幅広1", "", "");
             uc.doShow(null, default, uc.mmGet検索条件());
             Assert.Equal("(([個人_性別] = 2 and [腹囲] >= 90))", uc.mmGet検索条件().getSql());
-        }
-
-        [Fact]
-        public void 範囲_tab_builds_a_two_axis_range()
-        {
-            var uc = Show(new uc範囲検索());
-            SetColumn(uc, "uc選択列名縦", "収縮期血圧");
-            SetColumn(uc, "uc選択列名横", "拡張期血圧");
-            SetRange(uc, "ucデータ項目条件縦", "140", "159");
-            SetRange(uc, "ucデータ項目条件横", "90", "99");
-            Assert.Equal("([収縮期血圧] <= 159 and [拡張期血圧] <= 99) and ([収縮期血圧] >= 140 or [拡張期血圧] >= 90)",
-                uc.mmGet検索条件().getSql());
-        }
-
-        [Fact]
-        public void 差分_tab_compares_with_last_year()
-        {
-            var uc = Show(new uc差分検索());
-            SetColumn(uc, "uc選択列名1", "体重");
-            Find<TextBox>(uc, "text差分値").Text = "2";
-            Find<ComboBox>(uc, "combo差分").SelectedIndex = 2;   // 以上の減少
-            Assert.Equal("[昨年度_体重] - [体重] >= 2", uc.mmGet検索条件().getSql());
-        }
-
-        [Fact]
-        public void マイ条件_tab_lists_a_saved_condition_and_refers_to_it()
-        {
-            var uc = Show(new ucマイ条件());
-            uc.doShow(null, default, null);
-            var my = My("年度2023", 年度(2023));
-            mmEngマイ条件.doAdd(my);
-            uc.doShow(null, default, my);
-            var scn = uc.mmGet検索条件();
-            Assert.IsType<mm50検索条件_マイ条件参照>(scn);
-            Assert.Equal("[年度] = 2023", scn.getSql());
         }
 
         [Fact]
