@@ -335,12 +335,7 @@ namespace SqlServer
         {
             if (d == null) return null;
             var dt = ToDate(d);
-            return (long)(Part(part) switch
-            {
-                "year" => dt.Year, "quarter" => (dt.Month - 1) / 3 + 1, "month" => dt.Month, "dayofyear" => dt.DayOfYear,
-                "week" => (dt.DayOfYear + (int)new DateTime(dt.Year, 1, 1).DayOfWeek - 1) / 7 + 1, "weekday" => (int)dt.DayOfWeek + 1,
-                "hour" => dt.Hour, "minute" => dt.Minute, "second" => dt.Second, "millisecond" => dt.Millisecond, _ => dt.Day
-            });
+            return (long)(part switch { "year" => dt.Year, "month" => dt.Month, _ => dt.Day });
         }
 
         static string Part(string p) => p.ToLowerInvariant() switch
@@ -365,20 +360,12 @@ namespace SqlServer
             c.CreateFunction("getdate", () => Conv.Date(DateTime.Now), false);
             c.CreateFunction("dateadd", (string p, object n, object d) => Conv.DateAdd(p, N(n), N(d)), true);
             c.CreateFunction("datediff", (string p, object a, object b) => Conv.DateDiff(p, N(a), N(b)), true);
-            c.CreateFunction("datepart", (string p, object d) => Conv.DatePart(p, N(d)), true);
             c.CreateFunction("year", (object d) => Conv.DatePart("year", N(d)), true);
             c.CreateFunction("month", (object d) => Conv.DatePart("month", N(d)), true);
             c.CreateFunction("day", (object d) => Conv.DatePart("day", N(d)), true);
-            c.CreateFunction("len", (object s) => N(s) == null ? null : (object)(long)Conv.Text(s).TrimEnd(' ').Length, true);
-            c.CreateFunction("charindex", (object[] a) => Charindex(a), true);
             c.CreateFunction("mm_left", (object s, object n) => N(s) == null || N(n) == null ? null : Left(Conv.Text(s), (int)Conv.ToLong(n)), true);
             c.CreateFunction("mm_right", (object s, object n) => N(s) == null || N(n) == null ? null : Right(Conv.Text(s), (int)Conv.ToLong(n)), true);
             c.CreateFunction("power", (object x, object y) => N(x) == null || N(y) == null ? null : (object)Math.Pow(Conv.ToDouble(x), Conv.ToDouble(y)), true);
-            c.CreateFunction("floor", (object x) => N(x) == null ? null : x is long ? x : (object)Math.Floor(Conv.ToDouble(x)), true);
-            c.CreateFunction("ceiling", (object x) => N(x) == null ? null : x is long ? x : (object)Math.Ceiling(Conv.ToDouble(x)), true);
-            c.CreateFunction("sqrt", (object x) => N(x) == null ? null : (object)Math.Sqrt(Conv.ToDouble(x)), true);
-            c.CreateFunction("space", (object n) => N(n) == null ? null : new string(' ', (int)Conv.ToLong(n)), true);
-            c.CreateFunction("replicate", (object s, object n) => N(s) == null || N(n) == null ? null : string.Concat(Enumerable.Repeat(Conv.Text(s), (int)Conv.ToLong(n))), true);
             c.CreateFunction("object_id", (object[] a) => e.ObjectId(N(a[0]) as string), false);
             c.CreateFunction("object_name", (object id) => e.ObjectName(N(id)), false);
             c.CreateFunction("mm_objid", (string name) => (object)ObjId(name), true);
@@ -386,15 +373,6 @@ namespace SqlServer
         }
 
         static object N(object v) => v is DBNull ? null : v;
-
-        static object Charindex(object[] a)
-        {
-            if (N(a[0]) == null || N(a[1]) == null) return null;
-            string f = Conv.Text(a[0]), s = Conv.Text(a[1]);
-            int start = a.Length > 2 && N(a[2]) != null ? Math.Max(1, (int)Conv.ToLong(a[2])) : 1;
-            if (start > s.Length) return 0L;
-            return (long)(CultureInfo.InvariantCulture.CompareInfo.IndexOf(s, f, start - 1, CompareOptions.IgnoreCase | CompareOptions.IgnoreWidth | CompareOptions.IgnoreKanaType) + 1);
-        }
 
         static string Left(string s, int n) => n < 0 ? throw new SqlError(536, "Invalid length parameter passed to the left function.") : s.Substring(0, Math.Min(n, s.Length));
         static string Right(string s, int n) => n < 0 ? throw new SqlError(536, "Invalid length parameter passed to the right function.") : s.Substring(s.Length - Math.Min(n, s.Length));

@@ -669,10 +669,6 @@ namespace SqlServer
             "@@IDENTITY" => "last_insert_rowid()",
             "@@ROWCOUNT" => rowCount.ToString(),
             "@@TRANCOUNT" => TranCount.ToString(),
-            "@@ERROR" => "0",
-            "@@SPID" => "51",
-            "@@SERVERNAME" => "'MM'",
-            "@@VERSION" => "'Microsoft SQL Server (stand-in on SQLite " + raw.sqlite3_libversion().utf8_to_string() + ")'",
             _ => "NULL"
         };
 

@@ -54,8 +54,7 @@ namespace SqlServer
 
         static bool Special(TSqlFragment n) =>
             n is MultiPartIdentifier || n is FunctionCall || n is LeftFunctionCall || n is RightFunctionCall || n is CastCall
-            || n is ConvertCall || n is TryCastCall || n is TryConvertCall || n is IIfCall || n is ParameterlessCall
-            || n is GlobalVariableExpression || n is BinaryExpression { BinaryExpressionType: BinaryExpressionType.Add or BinaryExpressionType.Divide }
+            || n is ConvertCall || n is GlobalVariableExpression || n is BinaryExpression { BinaryExpressionType: BinaryExpressionType.Add or BinaryExpressionType.Divide }
             || n is SubqueryComparisonPredicate || n is QuerySpecification || n is QueryParenthesisExpression
             || n is NamedTableReference || n is SelectScalarExpression || n is SelectSetVariable || n is ExistsPredicate;
 
@@ -76,11 +75,7 @@ namespace SqlServer
                     case LeftFunctionCall lf: return "mm_left(" + List(lf.Parameters) + ")";
                     case RightFunctionCall rf: return "mm_right(" + List(rf.Parameters) + ")";
                     case CastCall c: return "mm_cast(" + Sql(c.Parameter) + ", '" + TypeText(c.DataType) + "')";
-                    case TryCastCall c: return "mm_cast(" + Sql(c.Parameter) + ", '" + TypeText(c.DataType) + "')";
                     case ConvertCall c: return "mm_convert('" + TypeText(c.DataType) + "', " + Sql(c.Parameter) + ", " + (c.Style == null ? "0" : Sql(c.Style)) + ")";
-                    case TryConvertCall c: return "mm_convert('" + TypeText(c.DataType) + "', " + Sql(c.Parameter) + ", " + (c.Style == null ? "0" : Sql(c.Style)) + ")";
-                    case IIfCall c: return "(CASE WHEN " + Sql(c.Predicate) + " THEN " + Sql(c.ThenExpression) + " ELSE " + Sql(c.ElseExpression) + " END)";
-                    case ParameterlessCall p: return p.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp ? "getdate()" : "'dbo'";
                     case GlobalVariableExpression g: return engine.Global(g.Name);
                     case BinaryExpression { BinaryExpressionType: BinaryExpressionType.Add } b:
                         return Numeric(b.FirstExpression) && Numeric(b.SecondExpression) ? Tokens(f) : "mm_add(" + Sql(b.FirstExpression) + ", " + Sql(b.SecondExpression) + ")";
@@ -204,16 +199,12 @@ namespace SqlServer
             switch (up)
             {
                 case "ISNULL": name = "ifnull"; break;
-                case "DATEADD": case "DATEDIFF": case "DATEPART":
+                case "DATEADD": case "DATEDIFF":
                     args[0] = "'" + (fc.Parameters[0] is ColumnReferenceExpression cr ? cr.MultiPartIdentifier.Identifiers.Last().Value : Unquote(args[0].Trim('\''))) + "'";
                     break;
-                case "GETDATE": case "SYSDATETIME": case "GETUTCDATE": return "getdate()";
+                case "GETDATE": return "getdate()";
                 case "SUBSTRING": name = "substr"; break;
-                case "COUNT_BIG": name = "count"; break;
-                case "SCOPE_IDENTITY": case "IDENT_CURRENT": return "last_insert_rowid()";
-                case "ASCII": name = "unicode"; break;
-                case "NEWID": return "upper(hex(randomblob(16)))";
-                case "STRING_AGG": name = "group_concat"; break;
+                case "SCOPE_IDENTITY": return "last_insert_rowid()";
                 case "ROUND": args = args.Take(2).ToList(); break;
             }
             return name + "(" + distinct + string.Join(", ", args) + ")" + over;
@@ -225,7 +216,7 @@ namespace SqlServer
             UnaryExpression u => Numeric(u.Expression),
             ParenthesisExpression p => Numeric(p.Expression),
             BinaryExpression b => b.BinaryExpressionType != BinaryExpressionType.Add || Numeric(b.FirstExpression) && Numeric(b.SecondExpression),
-            FunctionCall f => f.CallTarget == null && new[] { "COUNT", "SUM", "LEN", "DATEDIFF", "YEAR", "MONTH", "DAY", "DATEPART", "CHARINDEX", "ABS", "ROUND", "POWER", "FLOOR", "CEILING" }.Contains(f.FunctionName.Value.ToUpperInvariant()),
+            FunctionCall f => f.CallTarget == null && new[] { "COUNT", "SUM", "DATEDIFF", "YEAR", "MONTH", "DAY", "ABS", "ROUND", "POWER" }.Contains(f.FunctionName.Value.ToUpperInvariant()),
             CastCall c => SqlType.Parse(TypeText(c.DataType))?.Kind is TypeKind.Int or TypeKind.Decimal or TypeKind.Float or TypeKind.Bit,
             _ => false
         };
@@ -472,9 +463,7 @@ namespace SqlServer
                 case NullIfExpression n: return TypeOf(n.FirstExpression, frame);
                 case SearchedCaseExpression sc: return Max(sc.WhenClauses.Select(w => w.ThenExpression).Append(sc.ElseExpression), frame);
                 case SimpleCaseExpression sc: return Max(sc.WhenClauses.Select(w => w.ThenExpression).Append(sc.ElseExpression), frame);
-                case IIfCall i: return Max(new[] { i.ThenExpression, i.ElseExpression }, frame);
                 case LeftFunctionCall or RightFunctionCall: return SqlType.NVarChar;
-                case ParameterlessCall: return SqlType.DateTime;
                 case ScalarSubquery sq: { var (f, _) = ResultTypes(sq.QueryExpression, frame); return f.Length == 1 ? f[0] : null; }
                 case BinaryExpression b:
                     {
@@ -491,15 +480,14 @@ namespace SqlServer
                         SqlType A(int i) => f.Parameters.Count > i ? TypeOf(f.Parameters[i], frame) : null;
                         switch (f.FunctionName.Value.ToUpperInvariant())
                         {
-                            case "COUNT": case "DATEDIFF": case "YEAR": case "MONTH": case "DAY": case "DATEPART": case "LEN": case "CHARINDEX": case "UNICODE": case "ASCII": return SqlType.Int;
-                            case "SCOPE_IDENTITY": case "IDENT_CURRENT": return SqlType.Parse("numeric(38,0)");
-                            case "COUNT_BIG": case "ROW_NUMBER": case "RANK": case "DENSE_RANK": return SqlType.BigInt;
-                            case "GETDATE": case "DATEADD": case "SYSDATETIME": case "GETUTCDATE": case "EOMONTH": return SqlType.DateTime;
+                            case "COUNT": case "DATEDIFF": case "YEAR": case "MONTH": case "DAY": return SqlType.Int;
+                            case "SCOPE_IDENTITY": return SqlType.Parse("numeric(38,0)");
+                            case "ROW_NUMBER": return SqlType.BigInt;
+                            case "GETDATE": case "DATEADD": return SqlType.DateTime;
                             case "ISNULL": return A(0);
-                            case "MAX": case "MIN": case "SUM": case "ABS": case "ROUND": case "FLOOR": case "CEILING": return A(0);
-                            case "AVG": return A(0)?.Kind == TypeKind.Decimal ? SqlType.Parse("decimal(38,6)") : A(0);
-                            case "POWER": case "SQRT": case "EXP": case "LOG": case "RAND": return SqlType.Float;
-                            case "SUBSTRING": case "REPLACE": case "UPPER": case "LOWER": case "LTRIM": case "RTRIM": case "REPLICATE": case "SPACE": case "STR": case "CHAR": case "NCHAR": case "STRING_AGG": case "OBJECT_NAME": return SqlType.NVarChar;
+                            case "MAX": case "MIN": case "SUM": case "ABS": case "ROUND": return A(0);
+                            case "POWER": return SqlType.Float;
+                            case "SUBSTRING": case "REPLACE": case "LTRIM": case "RTRIM": case "OBJECT_NAME": return SqlType.NVarChar;
                             case "OBJECT_ID": return SqlType.Int;
                         }
                         return null;
