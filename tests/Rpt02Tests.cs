@@ -59,20 +59,11 @@ namespace Tests
         public void Settings_saved_in_the_dialog_show_on_the_next_print()
         {
             var plg = Prepare();
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            Rpt07Tests.Setting(plg, f =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "frm項目設定表示" && f.Tag == null).ToList())
-                {
-                    f.Tag = "clicked";
-                    ((ComboBox)f.Controls.Find("combo番号", true)[0]).SelectedIndex = 1;
-                    ((CheckBox)f.Controls.Find("check改行", true)[0]).Checked = false;
-                    f.BeginInvoke((Action)(() => ((Button)f.Controls.Find("cmdSetting", true)[0]).PerformClick()));
-                }
-            };
-            timer.Start();
-            plg.doShowSetting();
-            timer.Stop();
+                ((ComboBox)f.Controls.Find("combo番号", true)[0]).SelectedIndex = 1;
+                ((CheckBox)f.Controls.Find("check改行", true)[0]).Checked = false;
+            });
             Assert.Equal("改行しない", mm40Database.doSqlQueryValue("select [テキスト] from mm40_帳票_構造図_設定追加表示項目 where [団体番号] = 30 and [項目種別] = 10"));
 
             // items 3 and 4 (as the column chooser saves them): a text and a column; without 改行 the address is one line

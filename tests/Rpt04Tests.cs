@@ -29,24 +29,6 @@ namespace Tests
             mm40Database.doSqlExec(cols + p2 + "'2024/9/13', 2024, 48, 22.0, 124, 205, 96, null, 2, 5.5, N'所見なし')");
         }
 
-        /// <summary>Opens the plug-in's settings dialog as the host does (doShowSetting), sets its controls with fill and clicks OK (also used by Rpt50Tests).</summary>
-        internal static void Setting(mmPlugin帳票Base plg, Action<Form> fill)
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "frm項目設定表示" && f.Tag == null).ToList())
-                {
-                    f.Tag = "clicked";
-                    fill(f);
-                    f.BeginInvoke((Action)(() => ((Button)f.Controls.Find("cmdSetting", true)[0]).PerformClick()));
-                }
-            };
-            timer.Start();
-            plg.doShowSetting();
-            timer.Stop();
-        }
-
         static mmPlugin帳票Base Prepare()
         {
             Insert(50);
@@ -83,7 +65,7 @@ namespace Tests
         public void Settings_saved_in_the_dialog_show_on_the_next_print()
         {
             var plg = Prepare();
-            Setting(plg, f =>
+            Rpt07Tests.Setting(plg, f =>
             {
                 f.Controls.Find("text表題", true)[0].Text = "経年の表題";
                 f.Controls.Find("textタイトル1", true)[0].Text = "総コレ";

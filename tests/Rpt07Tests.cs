@@ -1,6 +1,9 @@
 extern alias rpt07;
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using mm50ReportBase;
 using mm50simple;
 using Xunit;
@@ -37,6 +40,26 @@ namespace Tests
         internal static void Has(string page, params string[] lines)
         {
             foreach (var s in lines) Assert.Contains(Environment.NewLine + s + Environment.NewLine, page);
+        }
+
+        /// <summary>Opens the plug-in's settings dialog as the host does (doShowSetting), sets its controls with fill and
+        /// clicks its 設定 / OK button (cmdSetting) (used by the report tests that have a settings dialog).</summary>
+        internal static void Setting(mmPlugin帳票Base plg, Action<Form> fill)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "frm項目設定表示" && f.Tag == null).ToList())
+                {
+                    f.Tag = "clicked";
+                    fill(f);
+                    var ok = (Button)f.GetType().GetField("cmdSetting", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(f);
+                    f.BeginInvoke((Action)(() => ok.PerformClick()));
+                }
+            };
+            timer.Start();
+            plg.doShowSetting();
+            timer.Stop();
         }
 
         static mmPlugin帳票Base Prepare()

@@ -51,7 +51,7 @@ namespace Tests
         {
             var plg = Prepare();
             Assert.True(plg.isExist設定画面());
-            Rpt10年Tests.ShowSetting(plg, f => Find<TextBox>(f, "健診経年結果一覧").Text = "腎の一覧");
+            Rpt07Tests.Setting(plg, f => Find<TextBox>(f, "健診経年結果一覧").Text = "腎の一覧");
             Assert.Equal("腎の一覧", mm40Database.doSqlQueryValue("select [表題] from mm40_経年結果一覧設定HDR_腎 where [団体番号] = 80"));
             Assert.Equal("心電図所見１", mm40Database.doSqlQueryValue("select [データ項目] from mm40_経年結果一覧追加健診項目 where [団体番号] = 80 and [行番号] = 11"));
         }

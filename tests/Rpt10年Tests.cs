@@ -50,27 +50,8 @@ namespace Tests
         {
             var plg = Prepare();
             Assert.True(plg.isExist設定画面());
-            ShowSetting(plg, f => Rpt09Tests.Find<TextBox>(f, "ＢＭＩ").Text = "体格指数");
+            Rpt07Tests.Setting(plg, f => Rpt09Tests.Find<TextBox>(f, "ＢＭＩ").Text = "体格指数");
             Assert.Equal("体格指数", mm40Database.doSqlQueryValue("select [タイトル] from mm40_経年結果一覧追加健診項目 where [団体番号] = 100 and [行番号] = 2"));
-        }
-
-        /// <summary>Opens the settings dialog through the plug-in's doShowSetting, as the host does (also used by Rpt09Tests);
-        /// fill sets its fields, then 設定 is clicked.</summary>
-        internal static void ShowSetting(mmPlugin帳票Base plg, Action<Form> fill)
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "frm項目設定表示" && f.Tag == null).ToList())
-                {
-                    f.Tag = "clicked";
-                    fill(f);
-                    f.BeginInvoke((Action)(() => Rpt09Tests.Find<Button>(f, "設定").PerformClick()));
-                }
-            };
-            timer.Start();
-            plg.doShowSetting();
-            timer.Stop();
         }
     }
 }

@@ -68,7 +68,7 @@ namespace Tests
         public void Settings_saved_in_the_dialog_and_the_age_setting_show_on_the_next_print()
         {
             var plg = Prepare();
-            Rpt04Tests.Setting(plg, f =>
+            Rpt07Tests.Setting(plg, f =>
             {
                 ((ComboBox)f.Controls.Find("combo番号", true)[0]).SelectedIndex = 1;
                 ((ComboBox)f.Controls.Find("uc住所と氏名欄1", true)[0].Controls[0]).SelectedIndex = 2;

@@ -71,20 +71,11 @@ namespace Tests
         public void Settings_saved_in_the_dialog_show_on_the_next_print()
         {
             var plg = Prepare();
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            Rpt07Tests.Setting(plg, f =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "frm項目設定表示" && f.Tag == null).ToList())
-                {
-                    f.Tag = "clicked";
-                    ((ComboBox)f.Controls.Find("combo番号", true)[0]).SelectedIndex = 1;
-                    ((CheckBox)f.Controls.Find("check改行", true)[0]).Checked = false;
-                    f.BeginInvoke((Action)(() => ((Button)f.Controls.Find("cmdSetting", true)[0]).PerformClick()));
-                }
-            };
-            timer.Start();
-            plg.doShowSetting();
-            timer.Stop();
+                ((ComboBox)f.Controls.Find("combo番号", true)[0]).SelectedIndex = 1;
+                ((CheckBox)f.Controls.Find("check改行", true)[0]).Checked = false;
+            });
             mm40Database.doSqlExec("update mm40_糖尿病予防設定追加表示項目 set [データ種別] = 2, [テキスト] = N'様方' where [団体番号] = 120 and [項目種別] = 3");
             var page = Run(plg, "1", "1")[0];
             Assert.Contains("Fld_No: 〒" + Environment.NewLine, page);

@@ -90,21 +90,12 @@ namespace Tests
         {
             var plg = Prepare();
             string shown = null;
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            Rpt07Tests.Setting(plg, f =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "frm項目設定表示" && f.Tag == null).ToList())
-                {
-                    f.Tag = "clicked";
-                    shown = f.Controls.Find("text追加印字2", true)[0].Text;
-                    ((ComboBox)f.Controls.Find("combo番号", true)[0]).SelectedIndex = 2;
-                    ((CheckBox)f.Controls.Find("check改行", true)[0]).Checked = false;
-                    f.BeginInvoke((Action)(() => ((Button)f.Controls.Find("cmdSetting", true)[0]).PerformClick()));
-                }
-            };
-            timer.Start();
-            plg.doShowSetting();
-            timer.Stop();
+                shown = f.Controls.Find("text追加印字2", true)[0].Text;
+                ((ComboBox)f.Controls.Find("combo番号", true)[0]).SelectedIndex = 2;
+                ((CheckBox)f.Controls.Find("check改行", true)[0]).Checked = false;
+            });
             Assert.Equal("個人_住所", shown);
             Assert.Equal(3, mm40Database.sqlCInt(mm40Database.doSqlQueryValue("select [個人番号記号] from mm40_糖尿病検査値記録HDR where [団体番号] = 130")));
 
