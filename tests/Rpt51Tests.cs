@@ -42,7 +42,6 @@ namespace Tests
         public void Report_prints_a_page_per_checkup_with_no_index_from_a_missing_insulin_and_no_stale_glucose_colour()
         {
             var plg = Prepare();
-            plg.doExec(new mmPluginParameter { 団体 = 団体一覧.get団体(120) }, 10);
             var pages = Run(plg);
             Assert.Equal(2, pages.Length);
             foreach (var s in new[] { "Field_CU_Name: 山田太郎", "Fld_住所: 東京都千代田区1-1", "Fld_性別: 男", "Fld_健診日: 令和5年6月1日", "txt_血糖: 120",
