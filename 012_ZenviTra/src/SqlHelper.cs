@@ -111,6 +111,47 @@ namespace ZenviTra
             }
         }
 
+        /// <summary>
+        /// 帳票の行: 検索対象を検索条件で絞り、検索結果並び順 (空なら健診データ番号順) で連番を振る。印刷対象 1 は
+        /// 出力開始行の行だけ、2 は出力開始行～出力終了行、ほかはすべての行。行の番号はパラメータで渡す。
+        /// </summary>
+        public static SqlDataReader Execute帳票Reader(string 検索対象, string 検索条件, string 検索結果並び順, string 印刷対象, string 出力開始行, string 出力終了行)
+        {
+            int print_type = int.Parse(印刷対象);
+
+            string sqlView = "SELECT * FROM ";
+            sqlView += " (SELECT ROW_NUMBER() OVER ";
+            if (String.IsNullOrEmpty(検索結果並び順))
+            {
+                sqlView += " (ORDER BY [健診_健診データ番号]) AS 連番, * ";
+            }
+            else
+            {
+                sqlView += " (" + 検索結果並び順 + " )  AS  連番, * ";
+            }
+            sqlView += " FROM " + 検索対象;
+            if (!String.IsNullOrEmpty(検索条件))
+            {
+                sqlView += " " + 検索条件 + " ";
+            }
+            sqlView += ") AS X ";
+            if (print_type == 1)
+            {
+                sqlView += " WHERE X.連番 = @開始行";
+            }
+            else if (print_type == 2)
+            {
+                sqlView += " WHERE X.連番 BETWEEN @開始行 AND @終了行";
+            }
+            else
+            {
+                sqlView += " WHERE X.連番 >= 1 ";
+            }
+            return ExecuteReader(sqlView,
+                new SqlParameter("@開始行", print_type == 1 || print_type == 2 ? int.Parse(出力開始行) : 0),
+                new SqlParameter("@終了行", print_type == 2 ? int.Parse(出力終了行) : 0));
+        }
+
         public static bool existTable(string tableName)
         {
             string strSql = "";
