@@ -209,6 +209,8 @@ namespace Tests
                 Assert.Equal(row, Rows(設定));
                 Assert.Equal(views, Rows(作成).Split('|'));
 
+                // create_date is compared in whole seconds: the rebuild must fall in a later second than the creation
+                System.Threading.Thread.Sleep(1000);
                 Drive(() => Click(f, "btSetting"), new Dictionary<string, Action<Form>>
                 {
                     ["Form設定"] = s => { ((CheckBox)Field(s, "ck自動計算LDL")).Checked = true; Click(s, "btOk"); }
