@@ -95,7 +95,8 @@ namespace Norrevo.Multimarker.mm50Colums
                             node.Tag = cg;
                         }
                         // 選択用のタグはこの子の最初にしておく
-                        k0.Tag = k0.Nodes[0].Tag;
+                        if (k0.Nodes.Count > 0)
+                            k0.Tag = k0.Nodes[0].Tag;
                     }
                     else
                     {
