@@ -141,14 +141,14 @@ namespace ZenviTra
         public static string egfr変換(string pvalue)
         {
             string rtn = "";
-            float dval;
+            decimal dval;
 
             rtn = pvalue;
 
             if (IsNumeric(pvalue) == false) return rtn;
 
-            dval = float.Parse(rtn);
-            rtn = System.Math.Round(dval, 1, MidpointRounding.AwayFromZero).ToString();
+            dval = decimal.Parse(rtn, System.Globalization.NumberStyles.Any);
+            rtn = ((double)System.Math.Round(dval, 1, MidpointRounding.AwayFromZero)).ToString();
             return rtn;
         }
 
@@ -286,7 +286,7 @@ namespace ZenviTra
         public static string 変換45(string pvalue, int pnumber)
         {
             string rtn = "";
-            double val,val1;
+            double val1;
 
             string number_point = "";
 
@@ -296,15 +296,13 @@ namespace ZenviTra
             };
 
             if (string.IsNullOrEmpty(number_point) != true) number_point = "." + number_point;
-            //マイナス値を考慮し、floatへ変換
+            //マイナス値を考慮し、decimalへ変換
             rtn = pvalue;
 
             if (clsFunc.IsNumeric(pvalue) == false) return rtn;
 
 
-            val = float.Parse(rtn);
-
-            val1 = Math.Round(val, pnumber, MidpointRounding.AwayFromZero);
+            val1 = (double)Math.Round(decimal.Parse(rtn, System.Globalization.NumberStyles.Any), pnumber, MidpointRounding.AwayFromZero);
             rtn = val1.ToString("#0" + number_point);
 
 
