@@ -312,12 +312,9 @@ namespace ZenviTra
             if (mdic_判定値取得.Contains(pcheckup))
             {
                 System.Collections.Hashtable rdic = (System.Collections.Hashtable)mdic_判定値取得[pcheckup];
-                if (mdic_判定値取得.Contains(pfield))
-                {
-                    settingValue = mdic_判定値取得[pfield].ToString();
-                    if (rdic.Contains(settingValue))
-                        rtn = rdic[settingValue].ToString();
-                }
+                settingValue = pfield + "_色";
+                if (rdic.Contains(settingValue))
+                    rtn = rdic[settingValue].ToString();
             }
             return rtn;
         }
