@@ -567,11 +567,11 @@ alter table [{table}] add [{col}] int;
 
                 // The table name is a fixed literal, so the text replacement cannot inject
                 // anything else.
-                string sql = "select count(*) from {table}".Replace("{table}", tblName);
+                string sql = "select count(*) from sys.syscolumns where OBJECT_NAME(id) = '{table}'".Replace("{table}", tblName);
                 DataTable dt = mm40Database.doSqlQuery(sql);
                 int count = mm40Database.sqlCInt(dt.Rows[0][0]);
-                // count(*) counts rows, not columns. The table is kept only when it holds exactly
-                // 27 rows, and any other count, including 0, drops it.
+                // count(*) counts the table's columns. The table is kept only when it has exactly
+                // 27 columns, and any other count drops it.
                 if (count == 27)
                 {
                     return;
