@@ -44,11 +44,15 @@ namespace mm50Tables
                 new mmTables団体その他.mmTable団体_その他_団体被保険者データ(to団体.id),
             };
             // Each generic table supplies its own copy SQL; an empty string (no shared columns) is
-            // still stored and executed.
+            // skipped.
             li.ForEach(tb =>
             {
                 onCopyTable?.Invoke(this, "コピーコマンドを作っています: " + tb.tableName);
-                di[tb.tableName] = tb.mmSqlCopyData(from団体);
+                string copySql = tb.mmSqlCopyData(from団体);
+                if (copySql != "")
+                {
+                    di[tb.tableName] = copySql;
+                }
             });
 
             // マイデータ
