@@ -519,7 +519,7 @@ left outer join (
   count(case when me.種別 in (2,3,4) then [生活改善_喫煙] end) as [喫煙指導回数],         -- mm7
   0 dummy 
  from mm40_d{0:000}_保健指導明細C me 
- left outer join mm40_optHg_m支援形態 m1 ON me.支援形態 = m1.id
+ left outer join [mm40_optHg_m支援形態_v] m1 ON me.支援形態 = m1.id
  group by 保健指導ID
 ) hm on ho.id = hm.保健指導ID 
 -- mm7
