@@ -96,7 +96,7 @@ end
         {
             // The key -999 becomes the else branch; any other key becomes a when branch, e.g.
             // {1:"有", -999:"無"} gives "when 1 then '有' else '無'".
-            var fCase = master.Value.Select(kv2 => string.Format((kv2.Key == -999) ? "else '{1}'" : "when {0} then '{1}'", kv2.Key, sqlLiteral(kv2.Value)));
+            var fCase = master.Value.OrderBy(kv2 => kv2.Key == -999).Select(kv2 => string.Format((kv2.Key == -999) ? "else '{1}'" : "when {0} then '{1}'", kv2.Key, sqlLiteral(kv2.Value)));
             string whens = string.Join(" ", fCase.ToArray());
             // Each master produces a column named after its source column with "_テキスト" added; an
             // empty inner dictionary gives "case [x]  end", which is not valid SQL.
