@@ -80,10 +80,11 @@ namespace mm70Plg判定.mm色付けルール
             {
                 throw new Exception(string.Format("マイ項目「{0}」はすでに存在します。", myCn.Name));
             }
+            List<T> lst = 一覧;
             mmUtilsXml.doSave(path, myCn);
-            // Uses the backing field directly, so 一覧 must have been read at least once before
-            // adding, or this list is still null.
-            lstマイリスト.Add(myCn);
+            // 一覧 is read before saving, so the list is built without this new file and the
+            // item is added exactly once.
+            lst.Add(myCn);
 
             onChanged?.Invoke(null, new mmEventArgsマイリスト(myCn, "追加"));
         }
