@@ -179,7 +179,7 @@ namespace mm70PlgHg報告XML
         }
         /// <summary>
         /// Example: "0000000123_00001234_20240401" then the count, then "_2"; mmCreateCount is
-        /// written as an unpadded number.
+        /// written as a two-digit zero-padded number.
         /// </summary>
         protected string GetXmlFolderName(string kikanId, Dictionary<string, object> infoDic)
         {
@@ -188,7 +188,7 @@ namespace mm70PlgHg報告XML
 
 
 
-            return string.Format("{0}_{1}_{2:yyyyMMdd}{3}_2",
+            return string.Format("{0}_{1}_{2:yyyyMMdd}{3:00}_2",
                 kikanId,
                 ConvHokenNo(infoDic, mmKikanNo),
                 DateTime.Now,
