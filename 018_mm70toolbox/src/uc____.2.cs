@@ -65,13 +65,14 @@ namespace mm70toolbox検索条件
                 }
                 // Years are added after the two sentinel entries so those stay at the top;
                 // duplicate keys simply overwrite.
+                if (!dt.Rows.Cast<DataRow>().Any(ro => mm40Database.sqlCInt(ro[0]) == yy.Year))
+                    diYear[$"{yy.Year}"] = yy.Year;
                 dt.Rows.Cast<DataRow>().Select(ro => mm40Database.sqlCInt(ro[0])).ToList().ForEach(y => diYear[$"{y}"] =  y);
                 combo年度.DataSource = diYear.ToList();
             }            
             combo年度.DisplayMember = "key";
             combo年度.ValueMember = "value";
-            // If yy.Year is not among the loaded years, nothing is selected and the cast below
-            // would fail on a null SelectedValue.
+            // yy.Year is added above when no row has it yet, so it can always be selected.
             combo年度.SelectedValue = yy.Year;
 
             var year = (int)combo年度.SelectedValue;
@@ -116,7 +117,7 @@ select distinct 1 [no], '（空白）' [title], 'isnull({col}, '''') = ''''' [va
 union all
 select 2 [no], 
     [{col}] [title],
-    '[{col}] = ''' + [{col}] + '''' [value] from {table} 
+    '[{col}] = ''' + replace([{col}], '''', '''''') + '''' [value] from {table} 
     where isnull([{col}], '') <> '' and {sqlWhere}
     group by [{col}]
 order by [no], [title]
