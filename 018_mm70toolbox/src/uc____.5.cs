@@ -131,7 +131,7 @@ namespace mm70toolbox検索条件
 
                 //--------------------------------------------------
                 // 採決時間条件（CTRLに使用可能表示設定あり）
-                if (panel採決時間.Enabled)
+                if (panel採決時間.Enabled && lst列名_採血時間条件.Exists((s) => s == uc選択列名1.mmSelectedColumn.列名))
                 {
                     // Zero is the "all" entry, so it adds no timing filter; SelectedValue is a
                     // boxed int, hence Equals(0) and not ==.
