@@ -38,7 +38,7 @@ namespace mm70toolbox検索条件
         }
         /// <summary>
         /// Sizes the columns to the list width, resets groups and items, and sorts on the time
-        /// column. Each call adds another handler to the shared history event.
+        /// column. Subscribes once to the shared history event until the control is disposed.
         /// </summary>
         public override void doInit()
         {
@@ -54,7 +54,16 @@ namespace mm70toolbox検索条件
             this.Lv履歴条件.ListViewItemSorter = new ListViewItemComparer(1);
             if (mmEng履歴管理 == null)
                 mmEng履歴管理 = new mmEng履歴管理LogFile();
+            mmEng履歴管理.onAdded履歴 -= MmEng履歴管理_onAdded履歴;
             mmEng履歴管理.onAdded履歴 += MmEng履歴管理_onAdded履歴;
+            this.Disposed -= uc検索履歴_Disposed;
+            this.Disposed += uc検索履歴_Disposed;
+        }
+
+        private void uc検索履歴_Disposed(object sender, EventArgs e)
+        {
+            if (mmEng履歴管理 != null)
+                mmEng履歴管理.onAdded履歴 -= MmEng履歴管理_onAdded履歴;
         }
         /// <summary>
         /// New entries always go to today's group and keep the condition object itself in Tag.
