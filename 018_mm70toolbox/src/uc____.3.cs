@@ -33,6 +33,11 @@ namespace mm70toolbox検索条件
 
             mmEngお気に入り条件.onAdded条件 += MmEngお気に入り条件_onAddedマイ条件;
             mmEngお気に入り条件.onChanged += MmEngお気に入り条件_onChanged;
+            this.Disposed += (s, e) =>
+            {
+                mmEngお気に入り条件.onAdded条件 -= MmEngお気に入り条件_onAddedマイ条件;
+                mmEngお気に入り条件.onChanged -= MmEngお気に入り条件_onChanged;
+            };
         }
 
         private void MmEngお気に入り条件_onChanged(object sender, EventArgs e)
