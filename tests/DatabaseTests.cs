@@ -45,10 +45,14 @@ namespace Tests
         [Fact]
         public void T1_doCreate共通Tables_creates_the_shared_objects_and_a_second_run_changes_nothing()
         {
+            // a 経年検索条件 table of the expected 27 columns is kept with its saved rows
+            if (!mm40Database.ExistTable("mm40_経年検索条件"))
+                Exec("create table mm40_経年検索条件 (" + string.Join(", ", Enumerable.Range(1, 27).Select(i => "c" + i + " int")) + "); insert into mm40_経年検索条件 (c1) values (1)");
             Program.doCreate共通Tables();
             var first = Snapshot();
             Program.doCreate共通Tables();
             Assert.Equal(first, Snapshot());
+            Assert.Equal(1, Int("select count(*) from mm40_経年検索条件"));
             foreach (var t in new[] { "mm40_団体", "mm50_プラグイン呼び出し", "mm40_帳票共通設定", "mm40_経年結果一覧設定HDR",
                 "mm40_optHg_m支援形態", "mm40_optHg_コース支援形態_v", "mm40_optHg_m支援形態_v", "mm40_optHg_m保健指導区分_v" })
                 Assert.True(mm40Database.ExistTable(t), t);
@@ -100,6 +104,7 @@ namespace Tests
             Exec("insert into mm70_d041_判定結果E ([判定結果_健診データ番号], [昨年度_ｅＧＦＲ]) select [健診_健診データ番号], [ｅＧＦＲ] - 1 from mm40_d041_健診データ");
             Exec("update mm40_団体 set [団体_個人識別キー] = @p0 where [団体番号] = 41", "個人番号+個人_性別");
             健診(42, 9, 2020, 1);
+            Exec("drop table mm50_d041_健診対象者台帳");   // a source without one of the tables: nothing to copy for it
             const string rows = "select [個人番号], [実施年月日], [血清尿酸], [ｅＧＦＲ], [昨年度_ｅＧＦＲ] from {0} order by [個人番号], [実施年月日]";
             string Rows(int id) => string.Join("|", mm40Database.doSqlQuery(string.Format(rows, $"mm40_d{id:000}_共通_v")).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
 

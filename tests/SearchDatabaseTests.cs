@@ -66,14 +66,14 @@ namespace Tests
 
         static C Find<C>(Control c, string name) where C : Control => (C)c.Controls.Find(name, true)[0];
 
-        /// <summary>Shows the part in a form, as the host places it, and calls doInit and doShow (年度 2023)</summary>
-        static T Host<T>(T uc) where T : uc検索部品Base
+        /// <summary>Shows the part in a form, as the host places it, and calls doInit and doShow (年度 2023 unless given)</summary>
+        static T Host<T>(T uc, int 年度 = 2023) where T : uc検索部品Base
         {
             var f = new Form { Width = 900, Height = 600 };
             f.Controls.Add(uc);
             f.Show();
             uc.doInit();
-            uc.doShow(dn, new DateTime(2023, 4, 1), null);
+            uc.doShow(dn, new DateTime(年度, 4, 1), null);
             return uc;
         }
 
@@ -147,10 +147,10 @@ namespace Tests
             }
         }
 
-        static ucフィルタ Filter()
+        static ucフィルタ Filter(int 年度 = 2023)
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());   // the host's UI thread
-            var uc = Host(new ucフィルタ());
+            var uc = Host(new ucフィルタ(), 年度);
             Pump(() => Find<ComboBox>(uc, "combo分類３").DataSource != null && Find<ComboBox>(uc, "combo分類３").Enabled);
             return uc;
         }
@@ -252,6 +252,15 @@ namespace Tests
                 Range(f, "ucデータ項目条件2", "100", "");
                 Find<ComboBox>(f, "combo採決時間").SelectedValue = 2;
             }));
+            Assert.Equal("1/2023 2/2023", Cond(f =>   // the 採血時間 goes with 空腹時血糖 when another column is chosen
+            {
+                Tab(f, "データ項目");
+                Column(f, "uc選択列名1", "空腹時血糖");
+                Find<ComboBox>(f, "combo採決時間").SelectedValue = 2;
+                Column(f, "uc選択列名1", "腹囲");
+                Range(f, "ucデータ項目条件幅広1", "85", "");
+                Range(f, "ucデータ項目条件幅広2", "90", "");
+            }));
             Assert.Equal("1/2022 3/2023", Cond(f =>
             {
                 Tab(f, "データ項目");
@@ -311,6 +320,9 @@ namespace Tests
             Find<ComboBox>(uc, "combo分類１").SelectedIndex = 1;   // （空白）
             Assert.Equal("3/2023", Persons(uc.mmGet検索条件().getSql()));
             Assert.Equal(new DateTime(2023, 4, 1), uc.mmGet健診年度());
+            // a new 年度 that no checkup has yet is listed and chosen
+            uc = Filter(2024);
+            Assert.Equal(("（すべて） （空白） 2024 2023 2022", "2024"), (Items("combo年度"), Find<ComboBox>(uc, "combo年度").Text));
         }
 
         [Fact]
