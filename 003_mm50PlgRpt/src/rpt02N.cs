@@ -118,42 +118,7 @@ namespace mm50PlgRpt構造図
                 }
                 cls追加表示項目 改行設定 = new cls追加表示項目(gID, 10);
                 b改行 = string.IsNullOrEmpty(改行設定.テキスト) || 改行設定.テキスト.Equals("改行する");
-                int print_type = int.Parse(m_印刷対象);
-
-                string sqlView = "SELECT * FROM ";
-                sqlView += " (SELECT ROW_NUMBER() OVER ";
-                if (String.IsNullOrEmpty(m_検索結果並び順))
-                {
-                    sqlView += " (ORDER BY [健診_健診データ番号]) AS 連番, * ";
-                }
-                else
-                {
-                    sqlView += " (" + m_検索結果並び順 + " )  AS  連番, * ";
-                }
-                sqlView += " FROM " + m_検索対象;
-                if (!String.IsNullOrEmpty(m_検索条件))
-                {
-                    sqlView += " " + m_検索条件 + " ";
-                }
-                sqlView += ") AS X ";
-
-                if (print_type == 1)
-                {
-                    sqlView += " WHERE X.連番 = @開始行";
-                }
-                else if (print_type == 2)
-                {
-                    sqlView += " WHERE X.連番 BETWEEN @開始行 AND @終了行";
-                }
-                else
-                {
-                    sqlView += " WHERE X.連番 >= 1 ";
-                }
-                sqlView += " ORDER BY X.連番";
-
-                ds = SqlHelper.ExecuteReader(sqlView,
-                    new SqlParameter("@開始行", print_type == 1 || print_type == 2 ? int.Parse(m_出力開始行) : 0),
-                    new SqlParameter("@終了行", print_type == 2 ? int.Parse(m_出力終了行) : 0));
+                ds = SqlHelper.Execute帳票Reader(m_検索対象, m_検索条件, m_検索結果並び順, m_印刷対象, m_出力開始行, m_出力終了行);
             }
             catch (Exception ex)
             {

@@ -113,7 +113,7 @@ namespace ZenviTra
 
         /// <summary>
         /// 帳票の行: 検索対象を検索条件で絞り、検索結果並び順 (空なら健診データ番号順) で連番を振る。印刷対象 1 は
-        /// 出力開始行の行だけ、2 は出力開始行～出力終了行、ほかはすべての行。行の番号はパラメータで渡す。
+        /// 出力開始行の行だけ、2 は出力開始行～出力終了行、ほかはすべての行。行は連番順に返し、行の番号はパラメータで渡す。
         /// </summary>
         public static SqlDataReader Execute帳票Reader(string 検索対象, string 検索条件, string 検索結果並び順, string 印刷対象, string 出力開始行, string 出力終了行)
         {
@@ -147,6 +147,7 @@ namespace ZenviTra
             {
                 sqlView += " WHERE X.連番 >= 1 ";
             }
+            sqlView += " ORDER BY X.連番";
             return ExecuteReader(sqlView,
                 new SqlParameter("@開始行", print_type == 1 || print_type == 2 ? int.Parse(出力開始行) : 0),
                 new SqlParameter("@終了行", print_type == 2 ? int.Parse(出力終了行) : 0));
