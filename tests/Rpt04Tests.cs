@@ -47,8 +47,12 @@ namespace Tests
             Rpt07Tests.Has(pages[0], "Fld_氏名: 山田太郎", "Fld_健診日_0: 2022年06月01日", "Fld_健診日_2: 2024年06月03日", "Fld_健診日_3: ",
                 "lbl_項目_3: ＢＭＩ", "lbl_基準値_3:  ～ 24.9", "Fld_値_3_0: 24.1", "Fld_値_3_2: 25.5",
                 // getJudgeData finds the judgement column of the item (危険因子_ＢＭＩ判定)
-                "Fld_判定_3_0: 1", "Fld_判定_3_2: 4", "lbl_項目_32: 総コレステロール", "Fld_値_32_1: 210", "Fld_値_35_1: ST低下");
-            Rpt07Tests.Has(pages[1], "Fld_氏名: 佐藤花子", "Fld_健診日_0: 2021年09月10日", "Fld_値_16_1: 130", "Fld_値_17_1: 食直後");
+                "Fld_判定_3_0: 1", "Fld_判定_3_2: 4", "lbl_項目_32: 総コレステロール", "Fld_値_32_1: 210", "Fld_値_35_1: ST低下",
+                // ｎｏｎ－ＨＤＬ is abnormal from 150 up, unlike ＨＤＬ
+                "lbl_基準値_10:  ～ 149");
+            // the 随時血糖 row carries the glucose judgement; the empty 空腹時血糖 beside it carries none
+            Rpt07Tests.Has(pages[1], "Fld_氏名: 佐藤花子", "Fld_健診日_0: 2021年09月10日", "Fld_値_16_1: 130", "Fld_判定_16_1: 4", "Fld_値_17_1: 食直後");
+            Assert.DoesNotContain("Fld_判定_15_1:", pages[1]);
         }
 
         [Fact]

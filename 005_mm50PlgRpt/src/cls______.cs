@@ -281,8 +281,8 @@ namespace mm50PlgRpt経年表
         {
             string ret = "";
 
-            // The name is looked up exactly as given, without change項目名. A variant column name
-            // that is not itself a key returns "".
+            項目名 = change項目名(項目名);
+
             if (危険因子項目2判定項目.Contains(項目名))
             {
                 ret = 危険因子項目2判定項目[項目名].ToString();
@@ -488,7 +488,7 @@ namespace mm50PlgRpt経年表
                         }
                         val以下 = "";
                     }
-                    else if (work.Contains("ＨＤＬコレステロール") || work.Contains("ｅＧＦＲ") || work.Contains("血清アルブミン"))
+                    else if (work == "ＨＤＬコレステロール" || work.Contains("ｅＧＦＲ") || work.Contains("血清アルブミン"))
                     {
                         if (閾値1.ContainsKey(val))
                         {
@@ -533,7 +533,7 @@ namespace mm50PlgRpt経年表
                             val以下 = "";
                         }
                     }
-                    else if (work.Contains("ＨＤＬコレステロール") || work.Contains("ｅＧＦＲ") || work.Contains("血清アルブミン"))
+                    else if (work == "ＨＤＬコレステロール" || work.Contains("ｅＧＦＲ") || work.Contains("血清アルブミン"))
                     {
                         if (閾値1.ContainsKey(val))
                         {

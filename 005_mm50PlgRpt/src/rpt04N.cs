@@ -289,7 +289,7 @@ namespace mm50PlgRpt経年表
                         }
                         // 判定は値のあるものだけ印字する
                         Fld_判定[i, k].Text = 経年.getJudgeData(d, 列[i]);
-                        Fld_判定[i, k].Visible = (Fld_判定[i, k].Text != "");
+                        Fld_判定[i, k].Visible = (Fld_値[i, k].Text != "" && Fld_判定[i, k].Text != "");
                     }
                 }
             }

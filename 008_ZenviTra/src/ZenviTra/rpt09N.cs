@@ -316,7 +316,7 @@ namespace ZenviTra
                         }
                         // 判定は値のあるものだけ印字する
                         Fld_判定[i, k].Text = (i < n) ? 経年.getJudgeData(d, 表示項目[i, 0]) : "";
-                        Fld_判定[i, k].Visible = (Fld_判定[i, k].Text != "");
+                        Fld_判定[i, k].Visible = (Fld_値[i, k].Text != "" && Fld_判定[i, k].Text != "");
                     }
                 }
             }
