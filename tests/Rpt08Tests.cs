@@ -19,7 +19,7 @@ namespace Tests
                 + "[腹囲], [収縮期血圧], [ＨＤＬコレステロール], [血色素量], [尿蛋白], [血清クレアチニン], [ｅＧＦＲ]) values ";
             mm40Database.doSqlExec(cols + "(701, N'佐藤一郎', 1, '2021/6/1', 2021, 66, 65, 86, 128, 45, 14.2, 1, 0.9, 62.3), "
                 + "(701, N'佐藤一郎', 1, '2022/6/3', 2022, 67, 66, 84.5, 135, 38, 13.9, 3, 1.05, 55.14), (701, N'佐藤一郎', 1, '2023/6/5', 2023, 68, 67, 88, 142, 42, 13.5, 4, 1.2, 46.8), "
-                + "(702, N'高橋和子', 2, '2022/9/12', 2022, 55, 54, 80, 118, 65, 10.5, 1, 0.62, 78.9), (702, N'高橋和子', 2, '2024/9/10', 2024, 57, 56, 91, 124, 60, 11.2, 2, 0.66, null)");
+                + "(702, N'高橋和子', 2, '2022/9/12', 2022, 55, 54, 80, 118, 65, 10.5, 1, 0.62, 78.9), (702, N'高橋和子', 2, '2024/9/10', 2024, 57, 56, 91, 124, null, 11.2, 2, 0.66, null)");
             return Rpt07Tests.Load(typeof(rpt08::ZenviTra.mmPlugin帳票), 70);
         }
 
@@ -34,12 +34,13 @@ namespace Tests
             Rpt07Tests.Has(pages[1], "Fld_氏名: 高橋和子", "Fld_実施年月日_2: R06.9.10", "Fld_腎機能_ｅＧＦＲ_2: ", "cc: ｅＧＦＲ=78.9,,,,,,,,,");
             Assert.DoesNotContain("Fld_実施年月日_3", pages[1]);
 
-            // the last page's controls: a woman's 腹囲 from 90 and 血色素量 under 11 are caution
+            // the last page's controls: a woman's 腹囲 from 90 and 血色素量 under 11 are caution, a missing HDL is not
             var c = plg.ReportObject.Sections[0].Controls;
             Color Back(string name) => c.OfType<TextBox>().Single(t => t.Name == name).BackColor;
             Assert.Equal(実行環境.色設定.mm40判定値色(4), Back("Fld_腹囲_2"));
             Assert.Equal(実行環境.色設定.mm40判定値色(4), Back("Fld_血色素量_1"));
             Assert.Equal(Color.White, Back("Fld_腹囲_1"));
+            Assert.Equal(Color.White, Back("Fld_ＨＤＬコレステロール_2"));
             // the chart's own step
             Assert.Equal(5, c.OfType<ChartControl>().Single().ChartAreas[0].Axes["AxisY"].MajorTick.Step);
         }

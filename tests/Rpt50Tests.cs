@@ -16,7 +16,8 @@ namespace Tests
         {
             Rpt04Tests.Insert(110);
             mm40Database.doSqlExec("update mm40_経年結果一覧設定HDR set [個人番号記号] = 1, [氏名表示設定] = 1, [治療中表示設定] = 1 where [団体番号] = 110; "
-                + "update mm40_帳票共通設定 set [年齢設定] = 1 where [団体番号] = 110");
+                + "update mm40_帳票共通設定 set [年齢設定] = 1 where [団体番号] = 110; "
+                + "update mm40_d110_健診データ set [ｎｏｎ－ＨＤＬコレステロール] = [総コレステロール] - 60");
             var plg = (mmPlugin帳票Base)Example.Program.doLoadPlugin(typeof(rpt50::ZenviTra.rpt50N).Assembly.Location);
             plg.doInit();
             plg.団体ID = "110";
@@ -32,7 +33,7 @@ namespace Tests
             Assert.Equal(2, pages.Length);
             Rpt07Tests.Has(pages[0], "Field_CU_Name: 山田太郎", "Fld_性別: 男", "Fld_健診日: 令和6年6月3日", "Fld_CU_CheckUpDate_0: 令和6年6月3日",
                 "Fld_CU_CheckUpDate_2: 令和4年6月1日", "Fld_CU_CheckUpDate_3: ", "Fld_CU_Bmi_0: 25.5", "Fld_CU_Bmi_2: 24.1", "Fld_CU_Bmi_3: ",
-                "Fld_CU_Age_1: 63", "Fld_CU_SynthCholes_1: 210", "Fld_CU_Cardio_1: ST低下", "Fld_CU_HbA1c_0: 6.1");
+                "Fld_CU_Age_1: 63", "Fld_CU_SynthCholes_1: 150", "Fld_CU_Cardio_1: ST低下", "Fld_CU_HbA1c_0: 6.1");
             // no fasting glucose: the random one, with the blood-taking time
             Rpt07Tests.Has(pages[1], "Field_CU_Name: 佐藤花子", "Fld_CU_BldSugar_0: 96", "Fld_CU_BldSugar_1: 130", "lbl_採血時間_1: 食直後");
         }

@@ -226,7 +226,7 @@ namespace ZenviTra
                                         整数 = clsFunc.sqlInt(dr[col_name]);
                                         //'0 40以上　正常値
                                         //'1 40未満　要注意
-                                        if (整数 < 40) 判定 = "1";
+                                        if (整数 > 0 && 整数 < 40) 判定 = "1";
                                         else 判定 = "0";
                                         break;
                                     case "血清尿酸":
