@@ -9,10 +9,10 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>015: the person-detail window, on organisation 150: 太郎 with three judged checkups and 花子 with one.</summary>
+    /// <summary>015: the person-detail window, on organisation 150: 太郎 with three judged checkups, 花子 with one and 次郎 with two in one 年度.</summary>
     public class PersonDetailTests
     {
-        static readonly int id2022, id2023, id2024;
+        static readonly int id2022, id2023, id2024, id次郎;
 
         static object Exec(string sql, params object[] v)
         {
@@ -40,6 +40,8 @@ namespace Tests
             id2023 = 健診("詳細 太郎", 1501, 1, "2023/6/1", 56, 90m, 130, 85, 2, 45, 119);
             id2024 = 健診("詳細 太郎", 1501, 1, "2024/6/1", 57, 84m, 150, 95, 1, 38, 170);
             健診("詳細 花子", 1502, 2, "2024/6/1", 50, 80m, 110, 70, 2, 60, 100);
+            id次郎 = 健診("詳細 次郎", 1503, 1, "2023/6/1", 60, 80m, 150, 95, 2, 60, 100);
+            健診("詳細 次郎", 1503, 1, "2024/2/1", 60, 80m, 110, 70, 2, 60, 100);
             var judge = Example.Program.doLoadPlugin(typeof(mm70Plg判定.mmPlugin).Assembly.Location);
             judge.doExec(new mmPluginParameter { 団体 = 団体一覧.get団体(150) }, 1);
         }
@@ -100,6 +102,13 @@ namespace Tests
             Assert.Equal(new[] { "階層化", "腹囲", "収縮期血圧", "拡張期血圧" }, Marked(rows[1]));
             Assert.Equal("積極的支援", Cell(rows[1], "階層化"));
             Assert.Empty(Marked(rows[2]));
+            f.Close();
+            // two checkups in one 年度: only the judged one is marked
+            f = Show(Load(), id次郎);
+            rows = List(f).Items.Cast<ListViewItem>().ToList();
+            Assert.Equal(new[] { "2023", "2023" }, rows.Select(r => Cell(r, "年度")));
+            Assert.Empty(Marked(rows[0]));
+            Assert.Equal(new[] { "収縮期血圧", "拡張期血圧" }, Marked(rows[1]));
             f.Close();
         }
 

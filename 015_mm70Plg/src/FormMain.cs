@@ -82,8 +82,8 @@ namespace mm70Plg個人詳細
                 }
                 for (int i = 0; i < cols.Count; i++)
                 {
-                    // Set判定値 と同じキー : 先頭列_項目名
-                    if (di判定値.ContainsKey(dr.ItemArray[0] + "_" + cols[i].ColumnName))
+                    // Set判定値 と同じキー : 実施年月日_項目名
+                    if (di判定値.ContainsKey(dr["実施年月日"] + "_" + cols[i].ColumnName))
                     {
                         item.SubItems[i].BackColor = mm詳細色.bgMark;
                     }

@@ -14,7 +14,7 @@ namespace mm70Plg個人詳細
     public class mm70Plg個人詳細共通
     {
         /// <summary>
-        /// Key is "&lt;first column of the row&gt;_&lt;item name&gt;"; value is the judgment level,
+        /// Key is "&lt;実施年月日 of the row&gt;_&lt;item name&gt;"; value is the judgment level,
         /// always 4 or more.
         /// </summary>
         private Dictionary<string, int> di判定色 = new Dictionary<string, int>();
@@ -251,9 +251,7 @@ namespace mm70Plg個人詳細
             // with another table keeps the old flags. A null or non-numeric SYS_ value is skipped.
             foreach (DataRow dr in dt.Rows)
             {
-                // The key prefix is the text of the row's first column, whatever the query places
-                // there.
-                string 実施年月日 = dr.ItemArray[0].ToString();
+                string 実施年月日 = dr["実施年月日"].ToString();
                 foreach (string key in lst判定付データ値.Keys)
                 {
                     if (dt.Columns.Contains("SYS_" + key))
