@@ -94,18 +94,32 @@ namespace Tests
             Assert.Equal(new[] { "被保険者証番号[７８９０]、利用券整理番号[24100000002]の最終評価時の生活習慣改善（栄養・食生活）が入力されていません" }, log);
         }
 
+        /// <summary>Runs the workbook job for 指導機関ID id and returns the workbook it wrote.</summary>
+        static string Workbook(string id)
+        {
+            Func<string[]> books = () => Directory.GetFiles(mm環境設定.出力先フォルダ, "Book*.xlsx");
+            var before = books();
+            Run(2, id);
+            return books().Except(before).Single();
+        }
+
         [Fact]
         public void Workbook_job_saves_the_five_sheets_with_the_persons_rows()
         {
-            var start = DateTime.Now.AddSeconds(-1);
-            Run(2, "0");
-            var book = new DirectoryInfo(mm環境設定.出力先フォルダ).GetFiles("Book*.xlsx").Where(f => f.LastWriteTime >= start).Single().FullName;
+            var book = Workbook("0");
             Assert.Equal(new[] { "初回", "継続Ａ", "継続Ｂ", "中間", "最終" }, MiniExcel.GetSheetNames(book));
             var rows = MiniExcel.Query(book, sheetName: "最終").Cast<IDictionary<string, object>>().Select(r => r.Values.ToArray()).ToArray();
             Assert.Equal(new object[] { "2", "1310000017", "保健指導テスト" }, rows[3].Take(3));
             Assert.Equal("3か月後の評価時の腹囲", rows[5][12]);
             Assert.Equal(new object[] { "山田太郎", 88.5, "鈴木花子", 91.3 }, new[] { rows[6][2], rows[6][12], rows[7][2], rows[7][12] });
             Assert.Equal(new object[] { "9", 2.0 }, rows[8].Take(2));
+        }
+
+        /// <summary>-1 (no institution at the first interview) has no row in the institution view: the workbook is still written.</summary>
+        [Fact]
+        public void Workbook_job_for_an_institution_without_a_row_saves_the_five_sheets()
+        {
+            Assert.Equal(new[] { "初回", "継続Ａ", "継続Ｂ", "中間", "最終" }, MiniExcel.GetSheetNames(Workbook("-1")));
         }
     }
 }

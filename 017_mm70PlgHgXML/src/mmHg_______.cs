@@ -821,11 +821,9 @@ ms.[保健指導ID] = any(
             // literal.
             sqlごみ = sqlごみ.Replace("%保険者名%", (mm保険者名 ?? "").Replace("'", "''"));
 
-            // Row 0 is read without a check. An institution ID with no row in the view throws
-            // here.
             dtable = mm40Database.doSqlQuery(sqlごみ);
-            string str機関番号 = dtable.Rows[0][0]?.ToString() ?? "";
-            string str機関名 = dtable.Rows[0][1]?.ToString() ?? "";
+            string str機関番号 = (dtable.Rows.Count > 0) ? dtable.Rows[0][0]?.ToString() ?? "" : "";
+            string str機関名 = (dtable.Rows.Count > 0) ? dtable.Rows[0][1]?.ToString() ?? "" : "";
             //-------------
             string[] csvタイトル行 = diCsvタイトル行[sheetTitle].Split(',');
 
