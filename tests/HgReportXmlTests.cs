@@ -98,6 +98,7 @@ namespace Tests
         static string Workbook(string id)
         {
             Func<string[]> books = () => Directory.GetFiles(mm環境設定.出力先フォルダ, "Book*.xlsx");
+            Directory.CreateDirectory(mm環境設定.出力先フォルダ);
             var before = books();
             Run(2, id);
             return books().Except(before).Single();
