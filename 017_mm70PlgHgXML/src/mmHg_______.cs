@@ -822,8 +822,9 @@ ms.[保健指導ID] = any(
             sqlごみ = sqlごみ.Replace("%保険者名%", (mm保険者名 ?? "").Replace("'", "''"));
 
             dtable = mm40Database.doSqlQuery(sqlごみ);
-            string str機関番号 = (dtable.Rows.Count > 0) ? dtable.Rows[0][0]?.ToString() ?? "" : "";
-            string str機関名 = (dtable.Rows.Count > 0) ? dtable.Rows[0][1]?.ToString() ?? "" : "";
+            DataRow row機関 = (dtable.Rows.Count > 0) ? dtable.Rows[0] : null;
+            string str機関番号 = row機関?[0]?.ToString() ?? "";
+            string str機関名 = row機関?[1]?.ToString() ?? "";
             //-------------
             string[] csvタイトル行 = diCsvタイトル行[sheetTitle].Split(',');
 
