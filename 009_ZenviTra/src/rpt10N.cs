@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Data.SqlClient;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.Document.Section;
@@ -120,39 +119,7 @@ namespace ZenviTra
     {
       try
       {
-        int print_type = int.Parse(m_印刷対象);
-
-        string sqlView = "SELECT * FROM ";
-        sqlView += " (SELECT ROW_NUMBER() OVER ";
-        if (String.IsNullOrEmpty(m_検索結果並び順))
-        {
-          sqlView += " (ORDER BY [健診_健診データ番号]) AS 連番, * ";
-        }
-        else
-        {
-          sqlView += " (" + m_検索結果並び順 + " )  AS  連番, * ";
-        }
-        sqlView += " FROM " + m_検索対象;
-        if (!String.IsNullOrEmpty(m_検索条件))
-        {
-          sqlView += " " + m_検索条件 + " ";
-        }
-        sqlView += ") AS X ";
-        if (print_type == 1)
-        {
-          sqlView += " WHERE X.連番 = @開始行";
-        }
-        else if (print_type == 2)
-        {
-          sqlView += " WHERE X.連番 BETWEEN @開始行 AND @終了行";
-        }
-        sqlView += " ORDER BY X.連番";
-
-        SqlCommand cmd = new SqlCommand(sqlView, mm50simple.mm40Database.zzzSqlConnection());
-        cmd.Parameters.AddWithValue("@開始行", print_type == 1 || print_type == 2 ? int.Parse(m_出力開始行) : 0);
-        cmd.Parameters.AddWithValue("@終了行", print_type == 2 ? int.Parse(m_出力終了行) : 0);
-        cmd.Connection.Open();
-        ds = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+        ds = SqlHelper.Execute帳票Reader(m_検索対象, m_検索条件, m_検索結果並び順, m_印刷対象, m_出力開始行, m_出力終了行);
       }
       catch (Exception ex)
       {
