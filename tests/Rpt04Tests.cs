@@ -56,6 +56,17 @@ namespace Tests
         }
 
         [Fact]
+        public void A_data_type_3_row_keeps_its_risk_factor_flag()
+        {
+            Prepare();
+            mm40Database.doSqlExec("update mm40_経年結果一覧追加健診項目 set [危険因子該当] = 1 where [団体番号] = 50 and [行番号] = 1");
+            var t = typeof(mm50PlgRpt経年表.mmPlugin帳票).Assembly.GetType("mm50PlgRpt経年表.cls個人経年");
+            object o = Activator.CreateInstance(t);
+            t.GetMethod("追加印字情報取得").Invoke(o, new object[] { "50" });
+            Assert.Equal(new object[] { 1, "", "" }, ((System.Collections.ArrayList)t.GetField("追加項目_危険因子該当").GetValue(o)).ToArray());
+        }
+
+        [Fact]
         public void 印刷対象_1_prints_the_start_row_and_2_the_rows_from_start_to_end()
         {
             var plg = Prepare();

@@ -229,8 +229,7 @@ namespace mm50PlgRpt経年表
                     追加項目_列.Add(cls.データ項目);
                     追加項目_基準.Add(cls.基準値テキスト);
                     追加項目_タイトル.Add(cls.タイトル);
-                    // The risk-factor list receives the title, the same value as the title list.
-                    追加項目_危険因子該当.Add(cls.タイトル);
+                    追加項目_危険因子該当.Add(cls.危険因子該当);
                 }
                 else
                 {
